@@ -10,6 +10,7 @@ using System.Drawing.Imaging;
 using Tecnomatix.Engineering.Ui;
 using Tecnomatix.Engineering.Olp;
 using libxl;
+using Color = System.Drawing.Color;
 
 namespace GARLALIX.PS.FastColor
 {

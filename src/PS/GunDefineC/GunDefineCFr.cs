@@ -28,10 +28,20 @@ namespace GARLALIX.PS.GunDefineC
 		TxColor ColorBody = new TxColor(204, 204, 204);
 		TxColor ColorFixed = new TxColor(115, 18, 18);
 		TxColor ColorMove = new TxColor(245, 120, 20);
+		// A C gun slides; a gun whose arms turn defines its joints as Revolute.
+		private readonly TxJoint.TxJointType jointType = TxJoint.TxJointType.Prismatic;
+		private readonly string gunName = "C型焊枪";
 
 		public GunDefineCFr():base()
 		{
 			InitializeComponent();
+		}
+
+		protected GunDefineCFr(TxJoint.TxJointType jointType, string gunName) : this()
+		{
+			this.jointType = jointType;
+			this.gunName = gunName;
+			label1.Text = gunName + " ：";
 		}
 		private void GunDefineCFr_Shown(object sender, EventArgs e)
 		{
@@ -366,7 +376,7 @@ namespace GARLALIX.PS.GunDefineC
 		{
 			if (txObjGun.Object == null)
 			{
-				MessageBox.Show("请选择正确的【C型焊枪】对象！");
+				MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 				txObjGun.Focus();
 				return;
 			}
@@ -375,7 +385,7 @@ namespace GARLALIX.PS.GunDefineC
 			ITxKinematicsModellable txLinkGun = txObjGun.Object as ITxKinematicsModellable;
 			if (txLinkGun == null)
 			{
-				MessageBox.Show("请选择正确的【C型焊枪】对象！");
+				MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 				txObjGun.Focus();
 				return;
 			}
@@ -387,7 +397,7 @@ namespace GARLALIX.PS.GunDefineC
 					ITxComponent cpyState = txLinkGun as ITxComponent;
 					if (cpyState == null)
 					{
-						MessageBox.Show("请选择正确的【C型焊枪】对象！");
+						MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 						txObjGun.Focus();
 						return;
 					}
@@ -397,7 +407,7 @@ namespace GARLALIX.PS.GunDefineC
 				}
 				catch (Exception)
 				{
-					MessageBox.Show("【C型焊枪】对象Set Modeling异常！");
+					MessageBox.Show("【" + gunName + "】对象Set Modeling异常！");
 					txObjGun.Focus();
 					return;
 				}
@@ -445,7 +455,7 @@ namespace GARLALIX.PS.GunDefineC
 			ITxKinematicsModellable txLinkGun = txObjGun.Object as ITxKinematicsModellable;
 			if (txLinkGun == null)
 			{
-				MessageBox.Show("请选择正确的【C型焊枪】对象！");
+				MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 				txObjGun.Focus();
 				return;
 			}
@@ -457,7 +467,7 @@ namespace GARLALIX.PS.GunDefineC
 					ITxComponent cpyState = txLinkGun as ITxComponent;
 					if (cpyState == null)
 					{
-						MessageBox.Show("请选择正确的【C型焊枪】对象！");
+						MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 						txObjGun.Focus();
 						return;
 					}
@@ -465,7 +475,7 @@ namespace GARLALIX.PS.GunDefineC
 				}
 				catch (Exception)
 				{
-					MessageBox.Show("【C型焊枪】对象Set Modeling异常！");
+					MessageBox.Show("【" + gunName + "】对象Set Modeling异常！");
 					txObjGun.Focus();
 					return;
 				}
@@ -474,7 +484,7 @@ namespace GARLALIX.PS.GunDefineC
 			ITxObjectCollection objGun = txObjGun.Object as ITxObjectCollection;
 			if (objGun == null)
 			{
-				MessageBox.Show("请选择正确的【C型焊枪】对象！");
+				MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 				txObjGun.Focus();
 				return;
 			}
@@ -728,7 +738,7 @@ namespace GARLALIX.PS.GunDefineC
 			}
 			link13.AddElements(objGeos3);
 
-			TxJointCreationData joint1 = new TxJointCreationData("Main", TxJoint.TxJointType.Prismatic, link12, link11);
+			TxJointCreationData joint1 = new TxJointCreationData("Main", jointType, link12, link11);
 			TxTransformation transformation12 = null;
 			TxTransformation transformation13 = null;
 			if (radioButtonX.Checked)
@@ -770,7 +780,7 @@ namespace GARLALIX.PS.GunDefineC
 			txJoint1.MaxSpeed = 10000;
 			txJoint1.MaxAcceleration = 10000;
 			txJoint1.HardLimits = new TxJointConstantHardLimits(uplimit, lowlimit);
-			TxJointCreationData joint2 = new TxJointCreationData("Equalizing", TxJoint.TxJointType.Prismatic, link13, link12);
+			TxJointCreationData joint2 = new TxJointCreationData("Equalizing", jointType, link13, link12);
 			// The points are swapped relative to Main, so Equalizing slides along the same line in
 			// the opposite direction.
 			joint2.SetAxisPoints(transformation12.Translation, location.Translation);

@@ -41,7 +41,7 @@ namespace GARLALIX.PS.RobotParamSet
         /// <param name="cmdParams"></param>
         public override void Execute(object cmdParams)
         {
-            if (!JalvoLix.LicenseTool.Check())
+            if (!RXLic.LicenseTool.Check())
                 return;
 
             RobotParamSetFr fr = new RobotParamSetFr();

@@ -494,7 +494,7 @@ namespace GARLALIX.PS.RobotSafeCheck
         /// Looks up the services for the robot's controller by name and falls back to the "Default"
         /// controller; returns null if neither is found.
         /// </summary>
-        private static ITxRoboticControllerServices GetRoboticControllerServices(ITxRobot robot)
+        internal static ITxRoboticControllerServices GetRoboticControllerServices(ITxRobot robot)
         {
             if (robot == null)
             {

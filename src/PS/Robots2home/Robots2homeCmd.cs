@@ -46,7 +46,7 @@ namespace GARLALIX.PS.Robots2home
         {
             // Nothing runs without a valid licence; the command returns silently, leaving the
             // selection and display untouched.
-            if (!JalvoLix.LicenseTool.Check())
+            if (!RXLic.LicenseTool.Check())
                 return;
             List<string> poseNameList = new List<string>();
             //读取配置文件

@@ -52,7 +52,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
         public override void Execute(object cmdParams)
         {
             // The window opens modeless after the license check, so Execute returns at once.
-            if (!JalvoLix.LicenseTool.Check()) return;
+            if (!RXLic.LicenseTool.Check()) return;
             RobotSignalsImportFr fr = new RobotSignalsImportFr();
             fr.Show();
         }

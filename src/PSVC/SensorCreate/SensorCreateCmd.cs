@@ -74,7 +74,7 @@ namespace GARLALIX.PSVC.SensorCreate
         public override void Execute(object cmdParams)
         {
             // Same license gate as the other commands. When it fails, nothing is shown.
-            if (!JalvoLix.LicenseTool.Check()) return;
+            if (!RXLic.LicenseTool.Check()) return;
             // The command creates no sensor. It only shows a modal notice that the feature is not
             // yet released, and returns after the user dismisses it.
             TxMessageBox.ShowModal("功能待释放！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

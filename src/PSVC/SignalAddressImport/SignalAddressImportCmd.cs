@@ -77,7 +77,7 @@ namespace GARLALIX.PSVC.SignalAddressImport
         {
             // Nothing is shown when the license check fails. The form opens modeless, so Execute
             // returns at once and several import windows can be open together.
-            if (!JalvoLix.LicenseTool.Check()) return;
+            if (!RXLic.LicenseTool.Check()) return;
             SignalAddressImportFr signaladdressimport = new SignalAddressImportFr();
             signaladdressimport.Show();
         }
