@@ -31,14 +31,14 @@ namespace GARLALIX.Tests
         public bool Yes { get; set; }
         public string Desktop { get; }
         public string Temp { get; }
-        public static string AddInFolder => Path.GetDirectoryName(typeof(PublicFunc).Assembly.Location);
+        public static string AddInFolder => Path.GetDirectoryName(PublicFunc.GetWinPath("x"));
 
         public Harness()
         {
             Temp = Path.Combine(Path.GetTempPath(), "garlalix-" + Guid.NewGuid().ToString("N"));
             Desktop = Path.Combine(Temp, "Desktop");
             Directory.CreateDirectory(Desktop);
-            Environment.SetEnvironmentVariable("HOME", Temp);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Desktop);
             // The files beside the add-in are put back as they were when the test ends.
             keptBefore = Directory.GetFiles(AddInFolder);
             foreach (string file in keptBefore.Where(f => f.EndsWith(".xml") || f.EndsWith(".xls")))
@@ -90,11 +90,28 @@ namespace GARLALIX.Tests
             return Messages.Skip(before).ToList();
         }
 
+        /// <summary>
+        /// Shows the form. .NET raises TextChanged when a drop-down list changes its selection and
+        /// Mono does not, so the selection change is passed on as TextChanged.
+        /// </summary>
         public static T Show<T>(T form) where T : Form
         {
+            foreach (ComboBox combo in All<ComboBox>(form).Where(c => c.DropDownStyle == ComboBoxStyle.DropDownList))
+                combo.SelectedIndexChanged += (s, e) => Call(combo, "OnTextChanged", EventArgs.Empty);
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        private static IEnumerable<T> All<T>(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T found)
+                    yield return found;
+                foreach (T inner in All<T>(child))
+                    yield return inner;
+            }
         }
 
         private void Answer(object sender, EventArgs e)
