@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using Tecnomatix.Engineering;
 using Tecnomatix.Engineering.Olp;
@@ -104,7 +105,7 @@ namespace GARLALIX.PS.GunCloud
                         continue;
                     robot.CurrentPose = inverse;
                     TxApplication.RefreshDisplay();
-                    SaveScreen(path + "\\" + operation.Name + "_" + weldLoc.Name + ".jpg");
+                    SaveScreen(Path.Combine(path, operation.Name + "_" + weldLoc.Name + ".jpg"));
                 }
                 robot.CurrentPose = startPose;
             }
