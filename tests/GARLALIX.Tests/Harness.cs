@@ -44,6 +44,7 @@ namespace GARLALIX.Tests
             foreach (string file in keptBefore.Where(f => f.EndsWith(".xml") || f.EndsWith(".xls")))
                 kept[file] = System.IO.File.ReadAllBytes(file);
             TxApplication.ActiveSelection.Clear();
+            TxApplication.ActiveDocument.PlcProgramRoot.CurrentPlcProgram = new TxPlcProgram();
             timer.Tick += Answer;
             timer.Start();
         }
