@@ -125,18 +125,12 @@ namespace GARLALIX.PS.UnitDefine
 				MessageBox.Show("请输入正确的开启角度！");
 				return;
 			}
+			// Only a component can be opened for modelling; anything else fails to open.
 			if (!unit.IsOpenForKinematicsModeling)
 			{
 				try
 				{
-					ITxComponent component = unit as ITxComponent;
-					if (component == null)
-					{
-						MessageBox.Show("请选择正确的【夹具单元】对象！");
-						txObjUnit.Focus();
-						return;
-					}
-					component.SetModelingScope();
+					((ITxComponent)unit).SetModelingScope();
 				}
 				catch (Exception)
 				{
