@@ -11,10 +11,6 @@ namespace Tecnomatix.Engineering
         public double Y { get; set; }
         public double Z { get; set; }
 
-        public TxVector()
-        {
-        }
-
         public TxVector(double x, double y, double z)
         {
             X = x;

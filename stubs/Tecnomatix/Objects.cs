@@ -187,8 +187,8 @@ namespace Tecnomatix.Engineering
             set { AbsoluteLocation = TxApplication.ActiveDocument.WorkingFrame * value; }
         }
 
-        /// <summary>Host side: the axis-aligned box of this object's geometry, in world coordinates.</summary>
-        public void SetBox(TxVector min, TxVector max)
+        /// <summary>The axis-aligned box of this object's geometry, in world coordinates.</summary>
+        protected void SetBox(TxVector min, TxVector max)
         {
             boxMin = min;
             boxMax = max;

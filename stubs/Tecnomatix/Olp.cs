@@ -12,13 +12,13 @@ namespace Tecnomatix.Engineering
 
     public class TxRobotInverseData
     {
-        public enum TxInverseType { BestInverse, AllInverses }
+        public enum TxInverseType { BestInverse }
     }
 }
 
 namespace Tecnomatix.Engineering.Olp
 {
-    public enum TxOlpCommandLayerRepresentation { TxOlpCommandLayerRepresentationCompact, TxOlpCommandLayerRepresentationFull }
+    public enum TxOlpCommandLayerRepresentation { TxOlpCommandLayerRepresentationCompact }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class TxRobotSimulationControllerAttribute : Attribute

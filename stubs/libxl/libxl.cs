@@ -8,9 +8,9 @@ using NPOI.SS.Util;
 
 namespace libxl
 {
-    public enum AlignH { ALIGNH_GENERAL, ALIGNH_LEFT, ALIGNH_CENTER, ALIGNH_RIGHT }
+    public enum AlignH { ALIGNH_CENTER }
 
-    public enum FillPattern { FILLPATTERN_NONE, FILLPATTERN_SOLID }
+    public enum FillPattern { FILLPATTERN_SOLID }
 
     public enum Color { COLOR_TAN, COLOR_RED }
 
@@ -75,12 +75,12 @@ namespace libxl
 
         public AlignH alignH
         {
-            set { style.Alignment = value == AlignH.ALIGNH_CENTER ? HorizontalAlignment.Center : value == AlignH.ALIGNH_LEFT ? HorizontalAlignment.Left : value == AlignH.ALIGNH_RIGHT ? HorizontalAlignment.Right : HorizontalAlignment.General; }
+            set { style.Alignment = HorizontalAlignment.Center; }
         }
 
         public FillPattern fillPattern
         {
-            set { style.FillPattern = value == FillPattern.FILLPATTERN_SOLID ? NPOI.SS.UserModel.FillPattern.SolidForeground : NPOI.SS.UserModel.FillPattern.NoFill; }
+            set { style.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground; }
         }
 
         public Color patternForegroundColor
