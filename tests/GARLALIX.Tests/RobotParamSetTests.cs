@@ -73,7 +73,7 @@ namespace GARLALIX.Tests
                 Assert.Equal("PTP | C_DIS 50mm", Values(weldVia, "Motion", "Zone"));
                 Assert.Equal("LIN | 2 m/s | C_DIS 30mm", Values(glue, "Motion", "Speed", "Zone"));
                 Assert.Equal("PTP | C_DIS 100mm", Values(free, "Motion", "Zone"));
-                Assert.Equal(new[] { "# Keep", ";Schedule-EI:5", ";Thickness:2", ";Pressure-E13" }, weld.Commands.Cast<TxRoboticCommand>().Select(c => c.Text));
+                Assert.Equal(new[] { "# Keep", ";Schedule-EI:5", ";Thickness:2", ";Pressure-E1:3" }, weld.Commands.Cast<TxRoboticCommand>().Select(c => c.Text));
                 Assert.Empty(weldVia.Commands);
             }
         }

@@ -766,7 +766,7 @@ namespace GARLALIX.PS.RobotParamSet
                             // deletion above removes only the two texts it checks.
                             TxRoboticCommandCreationData temCommand1 = new TxRoboticCommandCreationData(";Schedule-EI:" + ((int)paramInfo.StdNumber).ToString());
                             TxRoboticCommandCreationData temCommand2 = new TxRoboticCommandCreationData(";Thickness:" + ((int)paramInfo.Thickness).ToString());
-                            TxRoboticCommandCreationData temCommand3 = new TxRoboticCommandCreationData(";Pressure-E1" + ((int)paramInfo.PressureNumber).ToString());
+                            TxRoboticCommandCreationData temCommand3 = new TxRoboticCommandCreationData(";Pressure-E1:" + ((int)paramInfo.PressureNumber).ToString());
                             loc.Commands.Add(loc.CreateCommand(temCommand1));
                             loc.Commands.Add(loc.CreateCommand(temCommand2));
                             loc.Commands.Add(loc.CreateCommand(temCommand3));
@@ -833,7 +833,7 @@ namespace GARLALIX.PS.RobotParamSet
                             ParamInfo paramInfo = paramMap[loc.Name];
                             TxRoboticCommandCreationData temCommand1 = new TxRoboticCommandCreationData(";Schedule-EI:" + ((int)paramInfo.StdNumber).ToString());
                             TxRoboticCommandCreationData temCommand2 = new TxRoboticCommandCreationData(";Thickness:" + ((int)paramInfo.Thickness).ToString());
-                            TxRoboticCommandCreationData temCommand3 = new TxRoboticCommandCreationData(";Pressure-E1" + ((int)paramInfo.PressureNumber).ToString());
+                            TxRoboticCommandCreationData temCommand3 = new TxRoboticCommandCreationData(";Pressure-E1:" + ((int)paramInfo.PressureNumber).ToString());
                             loc.Commands.Add(loc.CreateCommand(temCommand1));
                             loc.Commands.Add(loc.CreateCommand(temCommand2));
                             loc.Commands.Add(loc.CreateCommand(temCommand3));
