@@ -64,10 +64,12 @@ namespace GARLALIX.Tests
             // The X direction of a frame turned 90° about Z points along world Y.
             Assert.Equal(new[] { 100.0, 0, 0, 100, 50, 0 }, new[] { main.AxisStart.X, main.AxisStart.Y, main.AxisStart.Z, main.AxisEnd.X, main.AxisEnd.Y, main.AxisEnd.Z }.Select(v => System.Math.Round(v, 6)));
             Assert.Equal(new[] { 50.0, 100 }, new[] { equalizing.AxisStart.Y, equalizing.AxisEnd.X }.Select(v => System.Math.Round(v, 6)));
-            Assert.Equal(new[] { -10.0, 200 }, new[] { main.HardLimits.LowerHardLimit, main.HardLimits.UpperHardLimit });
+            // Limits typed -10 and 200: mm for a C gun, degrees that reach the joints in radians for an X gun.
+            System.Func<double, double> typed = v => type == TxJoint.TxJointType.Revolute ? v * System.Math.PI / 180 : v;
+            Assert.Equal(new[] { typed(-10), typed(200) }, new[] { main.HardLimits.LowerHardLimit, main.HardLimits.UpperHardLimit });
             Assert.True(equalizing.IsDependent);
-            Assert.Equal(-10.0, gun.GetPoseByName("CLOSE").PoseData.JointValues[0]);
-            Assert.Equal(200.0, gun.GetPoseByName("OPEN").PoseData.JointValues[0]);
+            Assert.Equal(typed(-10), gun.GetPoseByName("CLOSE").PoseData.JointValues[0]);
+            Assert.Equal(typed(200), gun.GetPoseByName("OPEN").PoseData.JointValues[0]);
         }
 
         [Fact]

@@ -539,6 +539,12 @@ namespace GARLALIX.PS.GunDefineC
 					MessageBox.Show("上极限必须大于下极限！");
 					return;
 				}
+				// Revolute joints take the limits typed in degrees as radians.
+				if (jointType == TxJoint.TxJointType.Revolute)
+				{
+					uplimit = uplimit * Math.PI / 180;
+					lowlimit = lowlimit * Math.PI / 180;
+				}
 			}
 			catch (Exception)
 			{

@@ -5,7 +5,7 @@ namespace GARLALIX.PS.GunDefineX
 {
 	/// <summary>
 	/// An X (scissor) gun is defined as a C gun is, except that its arms turn: both joints are
-	/// Revolute, with the limits in degrees.
+	/// Revolute, with the limits typed in degrees.
 	/// </summary>
 	public class GunDefineXFr : GunDefineCFr
 	{
