@@ -100,6 +100,13 @@ namespace Tecnomatix.Engineering
             foreach (ITxKinematicLinkElement element in elements)
                 AddObject(element);
         }
+
+        /// <summary>The joints that hang on the link go with it.</summary>
+        public override void Delete()
+        {
+            (Collection as TxComponent)?.Joints.RemoveAll(j => j.ParentLink == this || j.ChildLink == this);
+            base.Delete();
+        }
     }
 
     public class TxJointConstantHardLimits

@@ -33,11 +33,23 @@ namespace GARLALIX.Tests
                 TxJoint joint = Assert.Single(unit.Joints);
                 Assert.Equal(new object[] { "j1", TxJoint.TxJointType.Revolute, links["Fixed_Parts"], links["Moving_Parts"] }, new object[] { joint.Name, joint.JointType, joint.ParentLink, joint.ChildLink });
                 Assert.Equal(new[] { 5.0, 0, 10, 5, 50, 10 }, new[] { joint.AxisStart.X, joint.AxisStart.Y, joint.AxisStart.Z, joint.AxisEnd.X, joint.AxisEnd.Y, joint.AxisEnd.Z });
-                Assert.Equal(new[] { 0.0, 30 }, new[] { joint.HardLimits.LowerHardLimit, joint.HardLimits.UpperHardLimit });
+                // 30° typed reaches the joint in radians.
+                Assert.Equal(new[] { 0.0, 30 * System.Math.PI / 180 }, new[] { joint.HardLimits.LowerHardLimit, joint.HardLimits.UpperHardLimit });
                 Assert.Equal(new[] { "CLOSE", "OPEN" }, unit.PoseList.Select(p => p.Name));
-                Assert.Equal(0.0, unit.GetPoseByName("CLOSE").PoseData.JointValues[0]);
-                Assert.Equal(30.0, unit.GetPoseByName("OPEN").PoseData.JointValues[0]);
+                Assert.Equal(new object[] { 0.0 }, unit.GetPoseByName("CLOSE").PoseData.JointValues.ToArray());
+                Assert.Equal(new object[] { 30 * System.Math.PI / 180 }, unit.GetPoseByName("OPEN").PoseData.JointValues.ToArray());
                 Assert.Empty(Harness.Get<Tecnomatix.Engineering.Ui.TxObjGridCtrl>(form, "txObjFixedParts").Objects);
+
+                // Defined again, the unit's earlier links and joint give way to the new ones.
+                GunDefineTests.PickInto(form, "txObjFixedParts", arm);
+                GunDefineTests.PickInto(form, "txObjMovingParts", fixedPart);
+                GunDefineTests.PickInto(form, "txFrameEdit", new TxFrame("pivot", Scene.At(5, 0, 10)));
+                Assert.Equal(new[] { "定义完成" }, h.Click(form, "buttonOK"));
+                links = unit.Links.Cast<TxKinematicLink>().ToDictionary(l => l.Name);
+                Assert.Equal(new[] { "arm" }, links["Fixed_Parts"].Elements.Select(e => e.Name));
+                Assert.Equal(new[] { "base" }, links["Moving_Parts"].Elements.Select(e => e.Name));
+                Assert.Equal(links["Moving_Parts"], Assert.Single(unit.Joints).ChildLink);
+                Assert.Equal(new object[] { 30 * System.Math.PI / 180 }, unit.GetPoseByName("OPEN").PoseData.JointValues.ToArray());
             }
         }
 

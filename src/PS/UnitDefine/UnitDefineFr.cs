@@ -125,6 +125,7 @@ namespace GARLALIX.PS.UnitDefine
 				MessageBox.Show("请输入正确的开启角度！");
 				return;
 			}
+			angle = angle * Math.PI / 180;
 			// Only a component can be opened for modelling; anything else fails to open.
 			if (!unit.IsOpenForKinematicsModeling)
 			{
@@ -140,6 +141,15 @@ namespace GARLALIX.PS.UnitDefine
 				}
 			}
 
+			// A unit defined before: the elements of its links go back under it, and the links go.
+			foreach (TxKinematicLink link in unit.Links)
+			{
+				foreach (ITxObject element in link.Elements)
+				{
+					((ITxObjectCollection)unit).AddObject(element);
+				}
+				link.Delete();
+			}
 			TxKinematicLink linkFixed = CreateLink(unit, "Fixed_Parts", objListFixed);
 			TxKinematicLink linkMove = CreateLink(unit, "Moving_Parts", objListMove);
 
