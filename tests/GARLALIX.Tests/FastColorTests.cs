@@ -64,6 +64,15 @@ namespace GARLALIX.Tests
                 TxCompoundResource station = new TxCompoundResource("st", "Station");
                 station.AddObject(fixture);
                 station.AddObject(other);
+                // A standard of 28 named rows, the last repeating Clamp: two buttons stay hidden
+                // and blank, and the first Clamp keeps its colour.
+                string standard = Path.Combine(Harness.AddInFolder, "StdColor默认.xls");
+                libxl.Book book = new libxl.BinBook();
+                book.load(standard);
+                book.getSheet(0).writeStr(29, 1, "Clamp");
+                book.getSheet(0).writeNum(30, 1, 0);
+                book.getSheet(0).writeNum(31, 1, 0);
+                book.save(standard);
                 FastColorFr form = Harness.Show(new FastColorFr());
 
                 Assert.Equal(new[] { "选择对象为空，请选择对象后再次点击【自动着色命令】！" }, h.Click(form, "buttonAutoColor"));

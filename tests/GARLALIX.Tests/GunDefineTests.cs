@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GARLALIX.PS.GunDefineC;
 using GARLALIX.PS.GunDefineX;
 using Tecnomatix.Engineering;
+using Tecnomatix.Engineering.DataTypes;
 using Tecnomatix.Engineering.Ui;
 using Xunit;
 
@@ -57,6 +58,8 @@ namespace GARLALIX.Tests
             Assert.Equal(new TxColor(204, 204, 204), links["Gun_Body"].Color);
             Assert.Equal(new TxColor(115, 18, 18), links["Fixed_Parts"].Color);
             Assert.Equal(new TxColor(245, 120, 20), links["Moving_Parts"].Color);
+            // Picked parts, wireframe and see-through while picking, are shown again.
+            Assert.All(links.Values.SelectMany(l => l.Elements).Cast<ITxDisplayableObject>(), p => Assert.Equal((TxDisplayMode.Shading, 0.0), (p.DisplayMode, p.Transparency)));
 
             TxJoint main = gun.Joints[0], equalizing = gun.Joints[1];
             Assert.Equal(new object[] { "Main", type, links["Fixed_Parts"], links["Moving_Parts"] }, new object[] { main.Name, main.JointType, main.ParentLink, main.ChildLink });
@@ -137,6 +140,8 @@ namespace GARLALIX.Tests
                 PickInto(form, "txObjsGunBody", part);
                 Assert.Empty(body.Objects);
                 Assert.Equal(new ITxObject[] { part }, moving.Objects);
+                form.Close();
+                Assert.Equal((TxDisplayMode.Shading, 0.0), (part.DisplayMode, part.Transparency));
             }
         }
     }

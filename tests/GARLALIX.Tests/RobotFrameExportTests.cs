@@ -73,11 +73,11 @@ namespace GARLALIX.Tests
                 TxRobot r2 = Robot(station, "r2", "Fanuc-Rj", "uf3", "ut4");
                 ISheet sheet = Export(h, "FANUC", station, out RobotFrameExportFr form);
                 Assert.Equal(new ITxObject[] { r1, r2 }, Harness.Get<TxObjGridCtrl>(form, "txObjGridCtrl").Objects);
-                // The robots go into the sheet in reverse grid order, a block each.
-                AssertNames(sheet, 3, "r2");
-                Assert.Equal(new[] { 3.0, 4, 100, 200, 300, 0, 0, 0, 10, 20, 30, 0, 0, 90 }, Numbers(sheet, 3, 4, 2).Concat(Numbers(sheet, 3, 7, 12)));
-                AssertNames(sheet, 6, "r1");
-                Assert.Equal(new[] { 1.0, 2 }, Numbers(sheet, 6, 4, 2));
+                // The robots go into the sheet in grid order, a block each.
+                AssertNames(sheet, 3, "r1");
+                Assert.Equal(new[] { 1.0, 2, 100, 200, 300, 0, 0, 0, 10, 20, 30, 0, 0, 90 }, Numbers(sheet, 3, 4, 2).Concat(Numbers(sheet, 3, 7, 12)));
+                AssertNames(sheet, 6, "r2");
+                Assert.Equal(new[] { 3.0, 4 }, Numbers(sheet, 6, 4, 2));
 
                 sheet = Export(h, "KUKA", Robot(Station(), "k1", "Kuka-Krc", "b5", "t6").Collection as TxCompoundResource, out form);
                 AssertNames(sheet, 3, "k1");
@@ -98,6 +98,23 @@ namespace GARLALIX.Tests
                 Assert.Equal(new[] { "wobj1", "tGun" }, new[] { 4, 5 }.Select(c => sheet.GetRow(3).GetCell(c).StringCellValue));
                 double half = Math.Round(Math.Sqrt(0.5), 6);
                 Assert.Equal(new[] { 100.0, 200, 300, 1, 0, 0, 0, 10, 20, 30, half, 0, 0, half }, Numbers(sheet, 3, 7, 14));
+            }
+        }
+
+        [Fact]
+        public void ARobotWithoutFramesOfTheBrandKeepsABlockOfItsOwn()
+        {
+            using (Harness h = new Harness())
+            {
+                TxCompoundResource station = Station();
+                Robot(station, "a1", "Abb-Rapid", "wobj1_uf", "tGun_tf").SetInstanceParameter(new TxRoboticStringParam("OLP_LOCAL_DATA_DEFINITIONS",
+                    "PERS wobjdata wobj1:=[FALSE,TRUE,\"\",[[0,0,0],[1,0,0,0]],[[0,0,0],[1,0,0,0]]];"));
+                // a2 has no local data definitions, so none of its frames is ABB data.
+                Robot(station, "a2", "Abb-Rapid", "wobj1_uf", "tGun_tf");
+                ISheet sheet = Export(h, "ABB", station, out _);
+                AssertNames(sheet, 3, "a1");
+                Assert.Equal("wobj1", sheet.GetRow(3).GetCell(4).StringCellValue);
+                AssertNames(sheet, 6, "a2");
             }
         }
 

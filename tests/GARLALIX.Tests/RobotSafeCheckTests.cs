@@ -50,7 +50,7 @@ namespace GARLALIX.Tests
                 Assert.Equal(new[] { "p3 ，未关联机器人，请检查！", "检查完成！" }, h.Click(form, "buttonOK"));
 
                 string file = Assert.Single(Directory.GetFiles(h.Temp, "*.xls"));
-                Assert.StartsWith("r2安全检查结果", Path.GetFileName(file));
+                Assert.StartsWith("r1安全检查结果", Path.GetFileName(file));
                 ISheet sheet;
                 using (FileStream stream = File.OpenRead(file))
                     sheet = new HSSFWorkbook(stream).GetSheetAt(0);
@@ -58,7 +58,6 @@ namespace GARLALIX.Tests
                     .Select(r => string.Join(" ", Enumerable.Range(1, 4).Select(c => r.GetCell(c).StringCellValue))).ToArray();
                 Assert.Equal(new[]
                 {
-                    "r2 p2  PRITEREL004-000",
                     "r1 p1 nearLimit PRITEREL004-001",
                     "r1 p1 flip PRITEREL004-002",
                     "r1 p1 j5Small PRITEREL004-004",
@@ -66,10 +65,11 @@ namespace GARLALIX.Tests
                     "r1 p1 unreachable PRITEREL004-000",
                     "r1 p1 unprojected PRITEREL004-000",
                     "r1 p1 servo PRITEREL004-005",
+                    "r2 p2  PRITEREL004-000",
                 }, rows);
-                Assert.Equal("非6轴机器人", sheet.GetRow(1).GetCell(5).StringCellValue);
-                Assert.Equal("焊点未投影", sheet.GetRow(7).GetCell(5).StringCellValue);
-                Assert.Equal("焊枪伺服值190超过最大值200的90%", sheet.GetRow(8).GetCell(5).StringCellValue);
+                Assert.Equal("焊点未投影", sheet.GetRow(6).GetCell(5).StringCellValue);
+                Assert.Equal("焊枪伺服值190超过最大值200的90%", sheet.GetRow(7).GetCell(5).StringCellValue);
+                Assert.Equal("非6轴机器人", sheet.GetRow(8).GetCell(5).StringCellValue);
             }
         }
     }

@@ -32,6 +32,10 @@ namespace GARLALIX.PS.FastColor
         /// </summary>
         Color tempColor = Color.LightGray;
         Color selectedColor = SystemColors.ButtonHighlight;
+        /// <summary>
+        /// One tooltip for every swatch, so hovering does not create a new one each time.
+        /// </summary>
+        ToolTip toolTip = new ToolTip();
         private List<Button> buttonList;
         /// <summary>
         /// Static, so it is shared by every instance of the form. It pairs each palette button with
@@ -367,10 +371,14 @@ namespace GARLALIX.PS.FastColor
             {
                 try
                 {
-                    // A failed delete is ignored, and the config entry is still removed.
+                    // A failed delete stops here, so the config entry stays with its file.
                     File.Delete(classFilePath);
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("删除标准文件失败！\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
             //改写配置文件
             if (!string.IsNullOrEmpty(xmlPath) && File.Exists(xmlPath))
@@ -519,12 +527,14 @@ namespace GARLALIX.PS.FastColor
                 MessageBox.Show("选择对象为空，请选择对象后再次点击【自动着色命令】！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // Maps each trimmed button name to its swatch colour. Add throws on a repeated name,
-            // so names must be unique across all 30 buttons, hidden ones included.
+            // Maps each trimmed button name to its swatch colour. Hidden buttons hold no row of
+            // the standard and are left out; of a repeated name the first row wins.
             Dictionary<string, col> dic = new Dictionary<string, col>();
             foreach (var tmp in dictionary)
             {
                 string key = tmp.Key.Text.Trim();
+                if (!tmp.Key.Visible || dic.ContainsKey(key))
+                    continue;
                 col newTmp;
                 newTmp.r = tmp.Value.BackColor.R;
                 newTmp.g = tmp.Value.BackColor.G;
@@ -643,7 +653,6 @@ namespace GARLALIX.PS.FastColor
         {
             Panel panel = sender as Panel;
             Color color = panel.BackColor;
-            ToolTip toolTip = new ToolTip();
             toolTip.ShowAlways = true;
             // Shows the swatch colour as, for example, "R255,G0,B0".
             toolTip.SetToolTip(panel, String.Format("R{0},G{1},B{2}", color.R, color.G, color.B));

@@ -153,6 +153,7 @@ namespace GARLALIX.PS.GunDefineC
 			catch (Exception)
 			{
 			}
+			ShowPickedParts();
 			// Colours changed while picking are undone on close, even when OK was never pressed.
 			try
 			{
@@ -435,6 +436,7 @@ namespace GARLALIX.PS.GunDefineC
 		//*****清理*****
 		private void Clear()
 		{
+			ShowPickedParts();
 			// All three grids are given the same new empty list instance.
 			TxObjectList list1 = new TxObjectList();
 			txObjsGunBody.Objects.Clear();
@@ -449,6 +451,23 @@ namespace GARLALIX.PS.GunDefineC
 			txFrameEdit.Text = "";
 			txObjsGunBody.Focus();
 			TxApplication.ActiveSelection.Clear();
+		}
+		/// <summary>
+		/// Parts in the three grids, shown as wireframe and fully transparent while picking, are
+		/// shown shaded and opaque again.
+		/// </summary>
+		private void ShowPickedParts()
+		{
+			foreach (TxObjGridCtrl grid in new[] { txObjsGunBody, txObjFixedParts, txObjMovingParts })
+			{
+				foreach (ITxObject o in grid.Objects)
+				{
+					ITxDisplayableObject disObj = o as ITxDisplayableObject;
+					if (disObj == null) continue;
+					disObj.DisplayMode = TxDisplayMode.Shading;
+					disObj.Transparency = 0;
+				}
+			}
 		}
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
@@ -808,7 +827,7 @@ namespace GARLALIX.PS.GunDefineC
 					srcDevice1.CurrentPose = pose1.PoseData;
 					// CLOSE takes whichever limit is nearer zero in magnitude. For example, with
 					// limits -10 and 200, CLOSE is -10 and OPEN is 200. With equal magnitudes,
-					// CLOSE and OPEN both get lowlimit.
+					// CLOSE gets lowlimit and OPEN gets uplimit.
 					if (Math.Abs(uplimit) < Math.Abs(lowlimit))
 					{
 						txJoint1.CurrentValue = uplimit;
@@ -857,7 +876,7 @@ namespace GARLALIX.PS.GunDefineC
 				if (pose1 != null)
 				{
 					srcDevice1.CurrentPose = pose1.PoseData;
-					if (Math.Abs(uplimit) > Math.Abs(lowlimit))
+					if (Math.Abs(uplimit) >= Math.Abs(lowlimit))
 					{
 						txJoint1.CurrentValue = uplimit;
 					}
@@ -871,7 +890,7 @@ namespace GARLALIX.PS.GunDefineC
 			catch (Exception)
 			{
 			}
-			if (Math.Abs(uplimit) > Math.Abs(lowlimit))
+			if (Math.Abs(uplimit) >= Math.Abs(lowlimit))
 			{
 				txJoint1.CurrentValue = uplimit;
 			}

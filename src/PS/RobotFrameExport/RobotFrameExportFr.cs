@@ -166,8 +166,7 @@ namespace GARLALIX.PS.RobotFrameExport
             }
             List<TxRobot> rbList = new List<TxRobot>();
             // Walks from the end so that removing a non-robot does not shift the entries still to
-            // be visited. A side effect is that rbList, and therefore the sheet, lists the robots
-            // in reverse grid order.
+            // be visited. Each robot goes to the front of rbList, so the sheet keeps grid order.
             for (int i = countO - 1; i >= 0; i--)
             {
                 ITxObject rb = robots[i];
@@ -207,7 +206,7 @@ namespace GARLALIX.PS.RobotFrameExport
                         MessageBox.Show(robot.Name + " ，机器人控制器非YASKAWA，请检查！");
                         return;
                     }
-                    rbList.Add(robot);
+                    rbList.Insert(0, robot);
                 }
                 else
                 {
@@ -461,7 +460,7 @@ namespace GARLALIX.PS.RobotFrameExport
                         // from the frame name alone. The match is found by searching that text for
                         // the declaration that carries the frame's name.
                         TxRoboticStringParam param = robot.GetInstanceParameter("OLP_LOCAL_DATA_DEFINITIONS") as TxRoboticStringParam;
-                        string str = param.Value;
+                        string str = param == null ? "" : param.Value;
                         // "_tf" and "_uf" are removed, so the frame name matches the declared data
                         // name, and that name is what gets written to the sheet.
                         frmName = frmName.Replace("_tf", "").Replace("_uf", "");
@@ -660,6 +659,12 @@ namespace GARLALIX.PS.RobotFrameExport
                 // frames and one user frame starting at row 3 give cUF 9 and cTF 6, so rows 3 to 8
                 // are merged.
                 int rnN = cTF > cUF ? cTF : cUF;
+                // A robot with no frame of the brand's naming still gets one block for its names.
+                if (rnN == Row)
+                {
+                    AddRow();
+                    rnN += 3;
+                }
                 // Robot, station and line names go in columns 2, 1 and 0, each merged down the
                 // robot's whole block.
                 sht.setMerge(Row, rnN - 1, 2, 2);

@@ -41,11 +41,11 @@ namespace GARLALIX.PS.RobotParamSet
                 // Each box holds keywords separated by '/'. With the default "Pick/Drop_Part", a
                 // name containing "Pick" or "Drop_Part" matches. Contains is case-sensitive, so
                 // "pick" would not match "Pick".
-                string[] weldArr = textBoxWeld.Text.Split('/');
+                string[] weldArr = textBoxWeld.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
-                    // An empty piece, as left by "a//b" or a trailing '/', matches every name,
-                    // because every string contains the empty string.
+                    // Empty pieces, as left by "a//b" or a trailing '/', are dropped by the split;
+                    // they would match every name.
                     if (name.Contains(item))
                     {
                         returnValue = LocType.weldVia;
@@ -57,7 +57,7 @@ namespace GARLALIX.PS.RobotParamSet
             // keyword and a home keyword is therefore glue.
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxGlue.Text))
             {
-                string[] weldArr = textBoxGlue.Text.Split('/');
+                string[] weldArr = textBoxGlue.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
                     if (name.Contains(item))
@@ -69,7 +69,7 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxArc.Text))
             {
-                string[] weldArr = textBoxArc.Text.Split('/');
+                string[] weldArr = textBoxArc.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
                     if (name.Contains(item))
@@ -81,7 +81,7 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxRoll.Text))
             {
-                string[] weldArr = textBoxRoll.Text.Split('/');
+                string[] weldArr = textBoxRoll.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
                     if (name.Contains(item))
@@ -93,7 +93,7 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxhome.Text))
             {
-                string[] weldArr = textBoxhome.Text.Split('/');
+                string[] weldArr = textBoxhome.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
                     if (name.Contains(item))
@@ -105,7 +105,7 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxPart.Text))
             {
-                string[] weldArr = textBoxPart.Text.Split('/');
+                string[] weldArr = textBoxPart.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
                     if (name.Contains(item))
@@ -117,7 +117,7 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxTool.Text))
             {
-                string[] weldArr = textBoxTool.Text.Split('/');
+                string[] weldArr = textBoxTool.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in weldArr)
                 {
                     if (name.Contains(item))

@@ -78,8 +78,8 @@ namespace GARLALIX.PS.RobotSafeCheck
             }
             List<ITxRoboticOrderedCompoundOperation> operations = new List<ITxRoboticOrderedCompoundOperation>();
             // The list is walked backwards so that removing non-path objects from the grid does
-            // not shift the indexes still to be visited. As a result, the report lists the paths
-            // in reverse pick order.
+            // not shift the indexes still to be visited. Each path goes to the front of the list,
+            // so the report keeps pick order.
             for (int i = total - 1; i >= 0; i--)
             {
                 ITxObject obj = objectList[i];
@@ -95,7 +95,7 @@ namespace GARLALIX.PS.RobotSafeCheck
                     }
                     else
                     {
-                        operations.Add(ro);
+                        operations.Insert(0, ro);
                     }
                 }
                 else
@@ -164,11 +164,11 @@ namespace GARLALIX.PS.RobotSafeCheck
                 string opName = robotPath.Name;
                 TxOlpControllerUtilities utils = new TxOlpControllerUtilities();
                 // Can be null if neither the robot's controller nor the "Default" controller
-                // provides services; in that case no inverse is computed for this path.
+                // provides services; in that case no inverse is computed for this path, and each
+                // location is reported as unreachable.
                 ITxRoboticControllerServices roboticControllerServices = GetRoboticControllerServices(rb);
 
-                // Reset per path. Without services it stays OK, so every location would pass the
-                // reachability test.
+                // Reset per path.
                 TxJumpToLocationStatus status = TxJumpToLocationStatus.OK;
 
                 //查找焊枪轴值
@@ -232,8 +232,9 @@ namespace GARLALIX.PS.RobotSafeCheck
 
 
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            WriteErrorLine(rbName, opName, "", "PRITEREL004-005", "焊枪伺服值检查失败：" + ex.Message);
                         }
                     }
                 }
@@ -327,7 +328,7 @@ namespace GARLALIX.PS.RobotSafeCheck
                                 status = roboticControllerServices.CheckInverse(temp, data, TxRobotInverseData.TxInverseType.BestInverse, ref inverse);
                             }
                             if(status!= TxJumpToLocationStatus.OK
-                                )
+                                || inverse == null)
                             {
                                 WriteErrorLine(rbName, opName, ob.Name, "PRITEREL004-000", "机器人不可达");
                                 // An unreachable point gives no joint values, so the rest of the
@@ -441,8 +442,8 @@ namespace GARLALIX.PS.RobotSafeCheck
                                             robLoc,
                                             TxOlpCommandLayerRepresentation.TxOlpCommandLayerRepresentationCompact);
                                         // The compact text is expected to be a number with an "mm"
-                                        // suffix. A parse failure falls into the catch and quietly
-                                        // skips this point.
+                                        // suffix. A parse failure falls into the catch, which
+                                        // reports the point.
                                         value = value.Replace("mm", "").Trim();
 
                                         double result = double.Parse(value);
@@ -456,7 +457,7 @@ namespace GARLALIX.PS.RobotSafeCheck
                                 }
                                 catch(Exception ex)
                                 {
-
+                                    WriteErrorLine(rbName, opName, ob.Name, "PRITEREL004-005", "焊枪伺服值检查失败：" + ex.Message);
                                 }
                             }
                         }

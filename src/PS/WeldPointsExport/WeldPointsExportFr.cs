@@ -178,13 +178,13 @@ namespace GARLALIX.PS.WeldPointsExport
 
             List<TxWeldOperation> weldOpList = new List<TxWeldOperation>();
             // The loop walks backwards so that removing an entry does not shift the indexes not
-            // yet visited.
+            // yet visited. Each path goes to the front, so the export keeps grid order.
             for (int i = weldOperationCount - 1; i >= 0; i--)
             {
                 ITxObject txObjet = weldOperationList[i];
                 if (txObjet is TxWeldOperation)
                 {
-                    weldOpList.Add(txObjet as TxWeldOperation);
+                    weldOpList.Insert(0, txObjet as TxWeldOperation);
                 }
                 else
                 {
