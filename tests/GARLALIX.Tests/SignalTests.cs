@@ -79,6 +79,15 @@ namespace GARLALIX.Tests
                 book.getSheet(0).writeStr(3, 2, "BIT");
                 book.save(h.File);
                 Assert.Equal(new[] { "标准文件信号类型输入错误！\n行：4   列：3" }, h.Click(form, "buttonImport"));
+                // The signal import reads input rows past 499 too, so they are checked as well.
+                for (int row = 2; row <= 500; row++)
+                {
+                    book.getSheet(0).writeStr(row, 0, "In" + row);
+                    book.getSheet(0).writeStr(row, 1, "Sig" + row);
+                    book.getSheet(0).writeStr(row, 2, row == 500 ? "bool" : "BOOL");
+                }
+                book.save(h.File);
+                Assert.Equal(new[] { "标准文件信号类型输入错误！\n行：501   列：3" }, h.Click(form, "buttonImport"));
                 Assert.Equal(config, File.ReadAllText(Path.Combine(Harness.AddInFolder, "config_SignalsImport.xml")));
             }
         }

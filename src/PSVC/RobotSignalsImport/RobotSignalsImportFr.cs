@@ -189,7 +189,8 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                         }
                         else
                         {
-                            txObjGridCtrl.Objects.Remove(obj);
+                            objects.Remove(obj);
+                            txObjGridCtrl.Objects = objects;
                         }
                     }
                     nCount = LogicResource_List.Count;
@@ -302,8 +303,8 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                             SignalInfo value;
                                             value.Name = rbAddress;
                                             // TypeDic throws KeyNotFoundException on a type text
-                                            // not in the table; the text is not trimmed, so a
-                                            // stray space also fails.
+                                            // not in the table; SignalsImport's import check lets
+                                            // only its exact keys into the standard's rows read here.
                                             value.Type = TypeDic[datatype];
                                             value.commment = descr;
                                             //找到对应项

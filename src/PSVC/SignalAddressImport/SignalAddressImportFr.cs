@@ -79,6 +79,7 @@ namespace GARLALIX.PSVC.SignalAddressImport
             {
                 textBoxPath.Text = fileDialog.FileName;
             }
+            fileDialog.Dispose();
         }
 
         private void buttonExport_Click(object sender, EventArgs e)
@@ -271,18 +272,22 @@ namespace GARLALIX.PSVC.SignalAddressImport
                 add16 = (int)sheetAdress;
                 // For example, 12.3 gives add16 = 12 and add10 = 3.
                 add10 = (int)(sheetAdress * 10) % 10;
-                // A signal that rejects its address is skipped, and the loop goes on with the
-                // rest.
+                // A signal that rejects its address is named in a message, and the loop goes on
+                // with the rest.
                 try
                 {
                     address.SetAddress(add16, add10);
                     signal.Address = address;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(signal.Name + " ，地址写入失败，请检查！\n" + ex.Message);
                 }
             }
 
+            // Remarks written during the check are saved back into the chosen file itself,
+            // before it is opened.
+            book.save(path);
             try
             {
                 // Failure to open the file with its associated program is ignored.
@@ -293,8 +298,6 @@ namespace GARLALIX.PSVC.SignalAddressImport
             }
 
             MessageBox.Show("信号地址导入完成！");
-            // Remarks written during the check are saved back into the chosen file itself.
-            book.save(path);
 
         }
     }

@@ -165,11 +165,15 @@ namespace GARLALIX.PSVC.SignalsImport
             {
                 try
                 {
-                    // A failed file delete is ignored and the XML entry is removed anyway, so the
-                    // standard leaves the list even if its file stays on disk.
+                    // A failed file delete stops here, so the standard stays in the list with
+                    // its file.
                     System.IO.File.Delete(srcStdFilePath);
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("删除标准文件失败！\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
             }
 
             if (!String.IsNullOrEmpty(xmlPath) && System.IO.File.Exists(xmlPath))
@@ -286,10 +290,10 @@ namespace GARLALIX.PSVC.SignalsImport
                         return;
                     }
 
-                    // Checks rows 2 to 499 of the input columns (0–3) before anything is written,
-                    // so a bad type leaves the configuration and the stored files as they were;
-                    // the reported row is 1-based for the user.
-                    for (int i = 2; i < 500; i++)
+                    // Checks the rows that the signal import reads, 2 to 4999 of the input columns
+                    // (0–3), before anything is written, so a bad type leaves the configuration and
+                    // the stored files as they were; the reported row is 1-based for the user.
+                    for (int i = 2; i < 5000; i++)
                     {
                         string name1 = "";
                         string name2 = "";
@@ -406,7 +410,8 @@ namespace GARLALIX.PSVC.SignalsImport
                 }
                 else
                 {
-                    txObjGridCtrl.Objects.Remove(obj);
+                    selection.Remove(obj);
+                    txObjGridCtrl.Objects = selection;
                 }
             }
             count = lrList.Count;
@@ -444,9 +449,7 @@ namespace GARLALIX.PSVC.SignalsImport
             List<SignalInfo> newInList = new List<SignalInfo>();
             List<SignalInfo> newOutList = new List<SignalInfo>();
 
-            // Input rows are read from row 2 up to 4999, but the import check only validated rows
-            // 2 to 499, so a type in a later row is looked up in TypeDic unchecked and an unknown
-            // type throws KeyNotFoundException.
+            // Input rows are read from row 2 up to 4999, the rows the import check validated.
             for (int i = 2; i < 5000; i++)
             {
                 string stdogical = "";
