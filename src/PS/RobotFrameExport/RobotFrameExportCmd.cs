@@ -36,14 +36,14 @@ namespace GARLALIX.PS.RobotFrameExport
             {
                 // Resource path of the 16-pixel toolbar icon; the 32-pixel variant is returned by
                 // LargeBitmap.
-                return "PS.RobotFrameExport.RobotFrameExportPic16.bmp"; ;
+                return "PS.RobotFrameExport.RobotFrameExportPic16.bmp";
             }
         }
         public override string LargeBitmap
         {
             get
             {
-                return "PS.RobotFrameExport.RobotFrameExportPic32.png"; ;
+                return "PS.RobotFrameExport.RobotFrameExportPic32.png";
             }
         }
         public override void Execute(object cmdParams)

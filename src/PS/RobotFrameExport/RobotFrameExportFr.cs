@@ -158,8 +158,8 @@ namespace GARLALIX.PS.RobotFrameExport
 
             #region 判断机器人是否正确
             TxObjectList robots = this.txObjGridCtrl.Objects;
-            int countO = robots.Count;
-            if (countO == 0)
+            int count = robots.Count;
+            if (count == 0)
             {
                 MessageBox.Show("请至少选择一个机器人对象！");
                 return;
@@ -167,7 +167,7 @@ namespace GARLALIX.PS.RobotFrameExport
             List<TxRobot> rbList = new List<TxRobot>();
             // Walks from the end so that removing a non-robot does not shift the entries still to
             // be visited. Each robot goes to the front of rbList, so the sheet keeps grid order.
-            for (int i = countO - 1; i >= 0; i--)
+            for (int i = count - 1; i >= 0; i--)
             {
                 ITxObject rb = robots[i];
                 if (rb as TxRobot != null)
@@ -214,8 +214,8 @@ namespace GARLALIX.PS.RobotFrameExport
                 }
             }
             // Counted again after filtering, because every grid entry may have been a non-robot.
-            countO = rbList.Count;
-            if (countO == 0)
+            count = rbList.Count;
+            if (count == 0)
             {
                 MessageBox.Show("请至少选择一个正确的机器人对象！");
                 return;
@@ -244,7 +244,7 @@ namespace GARLALIX.PS.RobotFrameExport
             // The template is loaded into memory and is never saved over; the result is saved to a
             // new path at the end.
             book.load(xlsFile);
-            sht = (Sheet)book.getSheet(0);
+            sht = book.getSheet(0);
             #endregion
 
             #region robot
@@ -273,13 +273,13 @@ namespace GARLALIX.PS.RobotFrameExport
                 TxFrame toolFrame = robot.Toolframe;
                 TxTransformation toolTransf = toolFrame.AbsoluteLocation;
                 var frames = robot.GetAllSystemFrames();
-                int cO = frames.Count;
-                // cUF is the next row for tool frames and cTF the next row for user/base frames.
-                // Both start at the robot's first row and move down three rows per frame, so tool
-                // and user frames fill the same blocks side by side.
-                int cUF = Row;
-                int cTF = Row;
-                for (int i = 0; i < cO; i++)
+                int frameCount = frames.Count;
+                // toolRow is the next row for tool frames and userRow the next row for user/base
+                // frames. Both start at the robot's first row and move down three rows per frame,
+                // so tool and user frames fill the same blocks side by side.
+                int toolRow = Row;
+                int userRow = Row;
+                for (int i = 0; i < frameCount; i++)
                 {
                     TxFrame frame = frames[i] as TxFrame;
                     string frmName = frame.Name;
@@ -288,9 +288,9 @@ namespace GARLALIX.PS.RobotFrameExport
                     if (KUKA)
                     {
                         //kuka:LRC_tf_t1_u1
-                        string nOTemp = Regex.Replace(frmName, "[^0-9]+", "");
-                        int oNN = 0;
-                        if (int.TryParse(nOTemp, out oNN))
+                        string digits = Regex.Replace(frmName, "[^0-9]+", "");
+                        int frameNo = 0;
+                        if (int.TryParse(digits, out frameNo))
                         {
                             // A name containing "t" is taken as a tool frame before "b" is tested,
                             // so a name containing both counts as a tool frame.
@@ -320,22 +320,22 @@ namespace GARLALIX.PS.RobotFrameExport
                                 double c = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.Z), 1);
                                 // A new three-row block is added only when the tool column has
                                 // caught up with the user column. Example: the first tool frame at
-                                // row 3 with cTF 3 adds a block; a user frame that follows, with
-                                // cTF 3 and cUF 6, reuses that same block.
-                                if (!(cUF < cTF))
+                                // row 3 with userRow 3 adds a block; a user frame that follows,
+                                // with userRow 3 and toolRow 6, reuses that same block.
+                                if (!(toolRow < userRow))
                                 {
                                     AddRow();
                                 }
                                 // Tool columns are 13 to 18 with the number in column 5. User
                                 // columns are 7 to 12 with the number in column 4.
-                                sht.writeNum(cUF, 13, x);
-                                sht.writeNum(cUF, 14, y);
-                                sht.writeNum(cUF, 15, z);
-                                sht.writeNum(cUF, 16, a);
-                                sht.writeNum(cUF, 17, b);
-                                sht.writeNum(cUF, 18, c);
-                                sht.writeNum(cUF, 5, oNN);//编号
-                                cUF += 3;
+                                sht.writeNum(toolRow, 13, x);
+                                sht.writeNum(toolRow, 14, y);
+                                sht.writeNum(toolRow, 15, z);
+                                sht.writeNum(toolRow, 16, a);
+                                sht.writeNum(toolRow, 17, b);
+                                sht.writeNum(toolRow, 18, c);
+                                sht.writeNum(toolRow, 5, frameNo);//编号
+                                toolRow += 3;
                                 #endregion
                             }
                             else if (frmName.Contains("b"))
@@ -360,27 +360,27 @@ namespace GARLALIX.PS.RobotFrameExport
                                 double a = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.X), 1);
                                 double b = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.Y), 1);
                                 double c = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.Z), 1);
-                                if (!(cTF < cUF))
+                                if (!(userRow < toolRow))
                                 {
                                     AddRow();
                                 }
-                                sht.writeNum(cTF, 7, x);
-                                sht.writeNum(cTF, 8, y);
-                                sht.writeNum(cTF, 9, z);
-                                sht.writeNum(cTF, 10, a);
-                                sht.writeNum(cTF, 11, b);
-                                sht.writeNum(cTF, 12, c);
-                                sht.writeNum(cTF, 4, oNN);//编号
-                                cTF += 3;
+                                sht.writeNum(userRow, 7, x);
+                                sht.writeNum(userRow, 8, y);
+                                sht.writeNum(userRow, 9, z);
+                                sht.writeNum(userRow, 10, a);
+                                sht.writeNum(userRow, 11, b);
+                                sht.writeNum(userRow, 12, c);
+                                sht.writeNum(userRow, 4, frameNo);//编号
+                                userRow += 3;
                                 #endregion
                             }
                         }
                     }
                     else if (FANUC)
                     {
-                        string nOTemp = Regex.Replace(frmName, "[^0-9]+", "");
-                        int oNN = 0;
-                        if (int.TryParse(nOTemp, out oNN))
+                        string digits = Regex.Replace(frmName, "[^0-9]+", "");
+                        int frameNo = 0;
+                        if (int.TryParse(digits, out frameNo))
                         {
                             // "ut" is tested before "uf", so a name containing both is written as
                             // a tool frame.
@@ -404,18 +404,18 @@ namespace GARLALIX.PS.RobotFrameExport
                                 double a = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.X), 1);
                                 double b = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.Y), 1);
                                 double c = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.Z), 1);
-                                if (!(cUF < cTF))
+                                if (!(toolRow < userRow))
                                 {
                                     AddRow();
                                 }
-                                sht.writeNum(cUF, 13, x);
-                                sht.writeNum(cUF, 14, y);
-                                sht.writeNum(cUF, 15, z);
-                                sht.writeNum(cUF, 16, a);
-                                sht.writeNum(cUF, 17, b);
-                                sht.writeNum(cUF, 18, c);
-                                sht.writeNum(cUF, 5, oNN);//编号
-                                cUF += 3;
+                                sht.writeNum(toolRow, 13, x);
+                                sht.writeNum(toolRow, 14, y);
+                                sht.writeNum(toolRow, 15, z);
+                                sht.writeNum(toolRow, 16, a);
+                                sht.writeNum(toolRow, 17, b);
+                                sht.writeNum(toolRow, 18, c);
+                                sht.writeNum(toolRow, 5, frameNo);//编号
+                                toolRow += 3;
                                 #endregion
                             }
                             else if (frmName.Contains("uf"))
@@ -438,18 +438,18 @@ namespace GARLALIX.PS.RobotFrameExport
                                 double a = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.X), 1);
                                 double b = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.Y), 1);
                                 double c = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.Z), 1);
-                                if (!(cTF < cUF))
+                                if (!(userRow < toolRow))
                                 {
                                     AddRow();
                                 }
-                                sht.writeNum(cTF, 7, x);
-                                sht.writeNum(cTF, 8, y);
-                                sht.writeNum(cTF, 9, z);
-                                sht.writeNum(cTF, 10, a);
-                                sht.writeNum(cTF, 11, b);
-                                sht.writeNum(cTF, 12, c);
-                                sht.writeNum(cTF, 4, oNN);//编号
-                                cTF += 3;
+                                sht.writeNum(userRow, 7, x);
+                                sht.writeNum(userRow, 8, y);
+                                sht.writeNum(userRow, 9, z);
+                                sht.writeNum(userRow, 10, a);
+                                sht.writeNum(userRow, 11, b);
+                                sht.writeNum(userRow, 12, c);
+                                sht.writeNum(userRow, 4, frameNo);//编号
+                                userRow += 3;
                                 #endregion
                             }
                         }
@@ -508,22 +508,22 @@ namespace GARLALIX.PS.RobotFrameExport
                             q2 = Math.Round(q2, 6);
                             q3 = Math.Round(q3, 6);
                             q4 = Math.Round(q4, 6);
-                            if (!(cUF < cTF))
+                            if (!(toolRow < userRow))
                             {
                                 AddRow();
                             }
                             // The ABB template is shifted: tool data uses columns 14 to 20,
                             // because a quaternion needs four cells where the other brands use
                             // three angles.
-                            sht.writeNum(cUF, 14, x);
-                            sht.writeNum(cUF, 15, y);
-                            sht.writeNum(cUF, 16, z);
-                            sht.writeNum(cUF, 17, q1);
-                            sht.writeNum(cUF, 18, q2);
-                            sht.writeNum(cUF, 19, q3);
-                            sht.writeNum(cUF, 20, q4);
-                            sht.writeStr(cUF, 5, frmName);//编号
-                            cUF += 3;
+                            sht.writeNum(toolRow, 14, x);
+                            sht.writeNum(toolRow, 15, y);
+                            sht.writeNum(toolRow, 16, z);
+                            sht.writeNum(toolRow, 17, q1);
+                            sht.writeNum(toolRow, 18, q2);
+                            sht.writeNum(toolRow, 19, q3);
+                            sht.writeNum(toolRow, 20, q4);
+                            sht.writeStr(toolRow, 5, frmName);//编号
+                            toolRow += 3;
                             #endregion
                         }
                         else if (match2.Success)
@@ -558,29 +558,29 @@ namespace GARLALIX.PS.RobotFrameExport
                             q2 = Math.Round(q2, 6);
                             q3 = Math.Round(q3, 6);
                             q4 = Math.Round(q4, 6);
-                            if (!(cTF < cUF))
+                            if (!(userRow < toolRow))
                             {
                                 AddRow();
                             }
                             // User data for ABB uses columns 7 to 13, and column 4 holds the name
                             // as text instead of a number.
-                            sht.writeNum(cTF, 7, x);
-                            sht.writeNum(cTF, 8, y);
-                            sht.writeNum(cTF, 9, z);
-                            sht.writeNum(cTF, 10, q1);
-                            sht.writeNum(cTF, 11, q2);
-                            sht.writeNum(cTF, 12, q3);
-                            sht.writeNum(cTF, 13, q4);
-                            sht.writeStr(cTF, 4, frmName);//编号
-                            cTF += 3;
+                            sht.writeNum(userRow, 7, x);
+                            sht.writeNum(userRow, 8, y);
+                            sht.writeNum(userRow, 9, z);
+                            sht.writeNum(userRow, 10, q1);
+                            sht.writeNum(userRow, 11, q2);
+                            sht.writeNum(userRow, 12, q3);
+                            sht.writeNum(userRow, 13, q4);
+                            sht.writeStr(userRow, 4, frmName);//编号
+                            userRow += 3;
                             #endregion
                         }
                     }
                     else if (YASKAWA)
                     {
-                        string nOTemp = Regex.Replace(frmName, "[^0-9]+", "");
-                        int oNN = 0;
-                        if (int.TryParse(nOTemp, out oNN))
+                        string digits = Regex.Replace(frmName, "[^0-9]+", "");
+                        int frameNo = 0;
+                        if (int.TryParse(digits, out frameNo))
                         {
                             // "tl" marks a tool frame and "usr" marks a user frame. A name with
                             // neither is skipped even if it has digits.
@@ -604,18 +604,18 @@ namespace GARLALIX.PS.RobotFrameExport
                                 double a = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.X), 1);
                                 double b = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.Y), 1);
                                 double c = Math.Round(COlpUtilMath.RadToDeg(ft_relloc.RotationRPY_XYZ.Z), 1);
-                                if (!(cUF < cTF))
+                                if (!(toolRow < userRow))
                                 {
                                     AddRow();
                                 }
-                                sht.writeNum(cUF, 13, x);
-                                sht.writeNum(cUF, 14, y);
-                                sht.writeNum(cUF, 15, z);
-                                sht.writeNum(cUF, 16, a);
-                                sht.writeNum(cUF, 17, b);
-                                sht.writeNum(cUF, 18, c);
-                                sht.writeNum(cUF, 5, oNN);//编号
-                                cUF += 3;
+                                sht.writeNum(toolRow, 13, x);
+                                sht.writeNum(toolRow, 14, y);
+                                sht.writeNum(toolRow, 15, z);
+                                sht.writeNum(toolRow, 16, a);
+                                sht.writeNum(toolRow, 17, b);
+                                sht.writeNum(toolRow, 18, c);
+                                sht.writeNum(toolRow, 5, frameNo);//编号
+                                toolRow += 3;
                                 #endregion
                             }
                             else if (frmName.Contains("usr"))
@@ -638,43 +638,43 @@ namespace GARLALIX.PS.RobotFrameExport
                                 double a = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.X), 1);
                                 double b = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.Y), 1);
                                 double c = Math.Round(COlpUtilMath.RadToDeg(bs_relloc.RotationRPY_XYZ.Z), 1);
-                                if (!(cTF < cUF))
+                                if (!(userRow < toolRow))
                                 {
                                     AddRow();
                                 }
-                                sht.writeNum(cTF, 7, x);
-                                sht.writeNum(cTF, 8, y);
-                                sht.writeNum(cTF, 9, z);
-                                sht.writeNum(cTF, 10, a);
-                                sht.writeNum(cTF, 11, b);
-                                sht.writeNum(cTF, 12, c);
-                                sht.writeNum(cTF, 4, oNN);//编号
-                                cTF += 3;
+                                sht.writeNum(userRow, 7, x);
+                                sht.writeNum(userRow, 8, y);
+                                sht.writeNum(userRow, 9, z);
+                                sht.writeNum(userRow, 10, a);
+                                sht.writeNum(userRow, 11, b);
+                                sht.writeNum(userRow, 12, c);
+                                sht.writeNum(userRow, 4, frameNo);//编号
+                                userRow += 3;
                                 #endregion
                             }
                         }
                     }
                 }
                 // The robot's block ends at whichever column went further. Example: two tool
-                // frames and one user frame starting at row 3 give cUF 9 and cTF 6, so rows 3 to 8
-                // are merged.
-                int rnN = cTF > cUF ? cTF : cUF;
+                // frames and one user frame starting at row 3 give toolRow 9 and userRow 6, so
+                // rows 3 to 8 are merged.
+                int blockEnd = userRow > toolRow ? userRow : toolRow;
                 // A robot with no frame of the brand's naming still gets one block for its names.
-                if (rnN == Row)
+                if (blockEnd == Row)
                 {
                     AddRow();
-                    rnN += 3;
+                    blockEnd += 3;
                 }
                 // Robot, station and line names go in columns 2, 1 and 0, each merged down the
                 // robot's whole block.
-                sht.setMerge(Row, rnN - 1, 2, 2);
+                sht.setMerge(Row, blockEnd - 1, 2, 2);
                 sht.writeStr(Row, 2, robot.Name);
 
                 TxCompoundResource station = GetStation(robot);
                 // The station and line cells are left empty when no such ancestor is found.
                 if (station != null)
                 {
-                    sht.setMerge(Row, rnN - 1, 1, 1);
+                    sht.setMerge(Row, blockEnd - 1, 1, 1);
                     sht.writeStr(Row, 1, station.Name);
                 }
 
@@ -682,11 +682,11 @@ namespace GARLALIX.PS.RobotFrameExport
                 TxCompoundResource line = GetLine(robot);
                 if (line != null)
                 {
-                    sht.setMerge(Row, rnN - 1, 0, 0);
+                    sht.setMerge(Row, blockEnd - 1, 0, 0);
                     sht.writeStr(Row, 0, line.Name);
                 }
                 // The next robot starts directly below the rows this robot used.
-                Row = rnN;
+                Row = blockEnd;
             }
             #endregion
 
