@@ -13,18 +13,18 @@ namespace GARLALIX.PS.GunDefineC
 {
 	public partial class GunDefineCFr : TxForm
 	{
-		TxColor txColor1_1 = new TxColor(204, 204, 204);
-		TxColor txColor1_2 = new TxColor(115, 18, 18);
-		TxColor txColor1_3 = new TxColor(245, 120, 20);
-		TxColor txColor2_1 = new TxColor(255, 144, 66);
-		TxColor txColor2_2 = new TxColor(170, 88, 58);
-		TxColor txColor2_3 = new TxColor(249, 206, 82);
-		TxColor txColor3_1 = new TxColor(204, 204, 204);
-		TxColor txColor3_2 = new TxColor(115, 18, 18);
-		TxColor txColor3_3 = new TxColor(245, 120, 20);
-		TxColor txColor4_1 = new TxColor(204, 204, 204);
-		TxColor txColor4_2 = new TxColor(115, 18, 18);
-		TxColor txColor4_3 = new TxColor(245, 120, 20);
+		TxColor ColorBodyA = new TxColor(204, 204, 204);
+		TxColor ColorFixedA = new TxColor(115, 18, 18);
+		TxColor ColorMoveA = new TxColor(245, 120, 20);
+		TxColor ColorBodyB = new TxColor(255, 144, 66);
+		TxColor ColorFixedB = new TxColor(170, 88, 58);
+		TxColor ColorMoveB = new TxColor(249, 206, 82);
+		TxColor ColorBodyC = new TxColor(204, 204, 204);
+		TxColor ColorFixedC = new TxColor(115, 18, 18);
+		TxColor ColorMoveC = new TxColor(245, 120, 20);
+		TxColor ColorBodyD = new TxColor(204, 204, 204);
+		TxColor ColorFixedD = new TxColor(115, 18, 18);
+		TxColor ColorMoveD = new TxColor(245, 120, 20);
 		TxColor ColorBody = new TxColor(204, 204, 204);
 		TxColor ColorFixed = new TxColor(115, 18, 18);
 		TxColor ColorMove = new TxColor(245, 120, 20);
@@ -83,30 +83,30 @@ namespace GARLALIX.PS.GunDefineC
 				// the 标准A colours.
 				if (strstd == "标准A")
 				{
-					ColorBody = txColor1_1;
-					ColorFixed = txColor1_2;
-					ColorMove = txColor1_3;
+					ColorBody = ColorBodyA;
+					ColorFixed = ColorFixedA;
+					ColorMove = ColorMoveA;
 				}
 				else
 				if (strstd == "标准B")
 				{
-					ColorBody = txColor2_1;
-					ColorFixed = txColor2_2;
-					ColorMove = txColor2_3;
+					ColorBody = ColorBodyB;
+					ColorFixed = ColorFixedB;
+					ColorMove = ColorMoveB;
 				}
 				else
 				if (strstd == "标准C")
 				{
-					ColorBody = txColor3_1;
-					ColorFixed = txColor3_2;
-					ColorMove = txColor3_3;
+					ColorBody = ColorBodyC;
+					ColorFixed = ColorFixedC;
+					ColorMove = ColorMoveC;
 				}
 				else
 				if (strstd == "标准D")
 				{
-					ColorBody = txColor4_1;
-					ColorFixed = txColor4_2;
-					ColorMove = txColor4_3;
+					ColorBody = ColorBodyD;
+					ColorFixed = ColorFixedD;
+					ColorMove = ColorMoveD;
 				}
 			}
 		}
@@ -159,8 +159,8 @@ namespace GARLALIX.PS.GunDefineC
 			{
 				ITxTypeFilter typeFilter;
 				typeFilter = new TxTypeFilter(typeof(ITxObject));
-				ITxObjectCollection collect1 = txObjGun.Object as ITxObjectCollection;
-				TxObjectList dropList = collect1.GetDirectDescendants(typeFilter);
+				ITxObjectCollection gun = txObjGun.Object as ITxObjectCollection;
+				TxObjectList dropList = gun.GetDirectDescendants(typeFilter);
 				foreach (ITxObject t in dropList)
 				{
 					// Links are skipped. Only loose child objects get their colours restored.
@@ -395,8 +395,8 @@ namespace GARLALIX.PS.GunDefineC
 			{
 				try
 				{
-					ITxComponent cpyState = txLinkGun as ITxComponent;
-					if (cpyState == null)
+					ITxComponent component = txLinkGun as ITxComponent;
+					if (component == null)
 					{
 						MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 						txObjGun.Focus();
@@ -404,7 +404,7 @@ namespace GARLALIX.PS.GunDefineC
 					}
 					// Only components can enter modelling scope. Any other kinematics object is
 					// rejected.
-					cpyState.SetModelingScope();
+					component.SetModelingScope();
 				}
 				catch (Exception)
 				{
@@ -483,14 +483,14 @@ namespace GARLALIX.PS.GunDefineC
 			{
 				try
 				{
-					ITxComponent cpyState = txLinkGun as ITxComponent;
-					if (cpyState == null)
+					ITxComponent component = txLinkGun as ITxComponent;
+					if (component == null)
 					{
 						MessageBox.Show("请选择正确的【" + gunName + "】对象！");
 						txObjGun.Focus();
 						return;
 					}
-					cpyState.SetModelingScope();
+					component.SetModelingScope();
 				}
 				catch (Exception)
 				{
@@ -537,8 +537,8 @@ namespace GARLALIX.PS.GunDefineC
 			}
 
 			// These starting values are always replaced by the parsed text before they are used.
-			double uplimit = -10;
-			double lowlimit = 200;
+			double lowerLimit = -10;
+			double upperLimit = 200;
 			if (string.IsNullOrEmpty(textBoxLowlimit.Text) || string.IsNullOrEmpty(textBoxUplimit.Text))
 			{
 				MessageBox.Show("请输入正确的极限值！");
@@ -546,14 +546,13 @@ namespace GARLALIX.PS.GunDefineC
 			}
 			try
 			{
-				// uplimit is read from textBoxLowlimit, whose label is 下极限, and lowlimit is read
-				// from textBoxUplimit. So uplimit holds the smaller bound and is passed first to
-				// the hard limits.
-				uplimit = double.Parse(textBoxLowlimit.Text);
-				lowlimit = double.Parse(textBoxUplimit.Text);
+				// lowerLimit is read from textBoxLowlimit, whose label is 下极限, and upperLimit from
+				// textBoxUplimit. lowerLimit is passed first to the hard limits.
+				lowerLimit = double.Parse(textBoxLowlimit.Text);
+				upperLimit = double.Parse(textBoxUplimit.Text);
 				// The limits must differ, and the first one must be strictly smaller. Equal values
 				// are rejected.
-				if (uplimit >= lowlimit)
+				if (lowerLimit >= upperLimit)
 				{
 					MessageBox.Show("上极限必须大于下极限！");
 					return;
@@ -561,8 +560,8 @@ namespace GARLALIX.PS.GunDefineC
 				// Revolute joints take the limits typed in degrees as radians.
 				if (jointType == TxJoint.TxJointType.Revolute)
 				{
-					uplimit = uplimit * Math.PI / 180;
-					lowlimit = lowlimit * Math.PI / 180;
+					lowerLimit = lowerLimit * Math.PI / 180;
+					upperLimit = upperLimit * Math.PI / 180;
 				}
 			}
 			catch (Exception)
@@ -578,30 +577,30 @@ namespace GARLALIX.PS.GunDefineC
 				// after the form was shown. Any other text keeps the colours that were last set.
 				if (strstd == "标准A")
 				{
-					ColorBody = txColor1_1;
-					ColorFixed = txColor1_2;
-					ColorMove = txColor1_3;
+					ColorBody = ColorBodyA;
+					ColorFixed = ColorFixedA;
+					ColorMove = ColorMoveA;
 				}
 				else
 				if (strstd == "标准B")
 				{
-					ColorBody = txColor2_1;
-					ColorFixed = txColor2_2;
-					ColorMove = txColor2_3;
+					ColorBody = ColorBodyB;
+					ColorFixed = ColorFixedB;
+					ColorMove = ColorMoveB;
 				}
 				else
 				if (strstd == "标准C")
 				{
-					ColorBody = txColor3_1;
-					ColorFixed = txColor3_2;
-					ColorMove = txColor3_3;
+					ColorBody = ColorBodyC;
+					ColorFixed = ColorFixedC;
+					ColorMove = ColorMoveC;
 				}
 				else
 				if (strstd == "标准D")
 				{
-					ColorBody = txColor4_1;
-					ColorFixed = txColor4_2;
-					ColorMove = txColor4_3;
+					ColorBody = ColorBodyD;
+					ColorFixed = ColorFixedD;
+					ColorMove = ColorMoveD;
 				}
 			}
 
@@ -739,106 +738,106 @@ namespace GARLALIX.PS.GunDefineC
 			}
 
 			//*****创建Link*****
-			TxKinematicLink link11 = txLinkGun.CreateLink(new TxKinematicLinkCreationData("Moving_Parts"));
-			TxObjectList<ITxKinematicLinkElement> objGeos = new TxObjectList<ITxKinematicLinkElement>();
+			TxKinematicLink movingLink = txLinkGun.CreateLink(new TxKinematicLinkCreationData("Moving_Parts"));
+			TxObjectList<ITxKinematicLinkElement> movingElements = new TxObjectList<ITxKinematicLinkElement>();
 			foreach (ITxObject obj in objListMove)
 			{
-				objGeos.Add(obj as ITxKinematicLinkElement);
+				movingElements.Add(obj as ITxKinematicLinkElement);
 			}
-			link11.AddElements(objGeos);
+			movingLink.AddElements(movingElements);
 
-			TxKinematicLink link12 = txLinkGun.CreateLink(new TxKinematicLinkCreationData("Fixed_Parts"));
-			TxObjectList<ITxKinematicLinkElement> objGeos2 = new TxObjectList<ITxKinematicLinkElement>();
+			TxKinematicLink fixedLink = txLinkGun.CreateLink(new TxKinematicLinkCreationData("Fixed_Parts"));
+			TxObjectList<ITxKinematicLinkElement> fixedElements = new TxObjectList<ITxKinematicLinkElement>();
 			foreach (ITxObject obj in objListFixed)
 			{
-				objGeos2.Add(obj as ITxKinematicLinkElement);
+				fixedElements.Add(obj as ITxKinematicLinkElement);
 			}
-			link12.AddElements(objGeos2);
+			fixedLink.AddElements(fixedElements);
 
-			TxKinematicLink link13 = txLinkGun.CreateLink(new TxKinematicLinkCreationData("Gun_Body"));
-			TxObjectList<ITxKinematicLinkElement> objGeos3 = new TxObjectList<ITxKinematicLinkElement>();
+			TxKinematicLink bodyLink = txLinkGun.CreateLink(new TxKinematicLinkCreationData("Gun_Body"));
+			TxObjectList<ITxKinematicLinkElement> bodyElements = new TxObjectList<ITxKinematicLinkElement>();
 			foreach (ITxObject obj in objListGunBody)
 			{
-				objGeos3.Add(obj as ITxKinematicLinkElement);
+				bodyElements.Add(obj as ITxKinematicLinkElement);
 			}
-			link13.AddElements(objGeos3);
+			bodyLink.AddElements(bodyElements);
 
-			TxJointCreationData joint1 = new TxJointCreationData("Main", jointType, link12, link11);
-			TxTransformation transformation12 = null;
-			TxTransformation transformation13 = null;
+			TxJointCreationData mainJointData = new TxJointCreationData("Main", jointType, fixedLink, movingLink);
+			TxTransformation axisEnd = null;
+			TxTransformation axisOffset = null;
 			if (radioButtonX.Checked)
 			{
-				transformation13 = new TxTransformation(new TxVector(50, 0, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
+				axisOffset = new TxTransformation(new TxVector(50, 0, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
 			}
 			else
 			if (radioButtonY.Checked)
 			{
-				transformation13 = new TxTransformation(new TxVector(0, 50, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
+				axisOffset = new TxTransformation(new TxVector(0, 50, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
 			}
 			else
 			if (radioButtonZ.Checked)
 			{
-				transformation13 = new TxTransformation(new TxVector(0, 0, 50), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
+				axisOffset = new TxTransformation(new TxVector(0, 0, 50), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
 			}
 			else
 			if (radioButtonX2.Checked)
 			{
-				transformation13 = new TxTransformation(new TxVector(-50, 0, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
+				axisOffset = new TxTransformation(new TxVector(-50, 0, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
 			}
 			else
 			if (radioButtonY2.Checked)
 			{
-				transformation13 = new TxTransformation(new TxVector(0, -50, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
+				axisOffset = new TxTransformation(new TxVector(0, -50, 0), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
 			}
 			else
 			if (radioButtonZ2.Checked)
 			{
-				transformation13 = new TxTransformation(new TxVector(0, 0, -50), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
+				axisOffset = new TxTransformation(new TxVector(0, 0, -50), new TxVector(0, 0, 0), TxTransformation.TxRotationType.Generalized);
 			}
 			// The joint axis runs from the frame origin to a point 50 units along the chosen axis
 			// of that frame. Multiplying by the frame puts the offset in frame coordinates, so a
 			// rotated frame turns the axis with it. For example, with the Z option and a frame at
 			// (100, 0, 0) with no rotation, the axis goes from (100, 0, 0) to (100, 0, 50).
-			transformation12 = location * transformation13;
-			joint1.SetAxisPoints(location.Translation, transformation12.Translation);
-			TxJoint txJoint1 = txLinkGun.CreateJoint(joint1);
-			txJoint1.MaxSpeed = 10000;
-			txJoint1.MaxAcceleration = 10000;
-			txJoint1.HardLimits = new TxJointConstantHardLimits(uplimit, lowlimit);
-			TxJointCreationData joint2 = new TxJointCreationData("Equalizing", jointType, link13, link12);
+			axisEnd = location * axisOffset;
+			mainJointData.SetAxisPoints(location.Translation, axisEnd.Translation);
+			TxJoint mainJoint = txLinkGun.CreateJoint(mainJointData);
+			mainJoint.MaxSpeed = 10000;
+			mainJoint.MaxAcceleration = 10000;
+			mainJoint.HardLimits = new TxJointConstantHardLimits(lowerLimit, upperLimit);
+			TxJointCreationData equalizingJointData = new TxJointCreationData("Equalizing", jointType, bodyLink, fixedLink);
 			// The points are swapped relative to Main, so Equalizing slides along the same line in
 			// the opposite direction.
-			joint2.SetAxisPoints(transformation12.Translation, location.Translation);
-			TxJoint txJoint2 = txLinkGun.CreateJoint(joint2);
-			txJoint2.MaxSpeed = 10000;
-			txJoint2.MaxAcceleration = 10000;
+			equalizingJointData.SetAxisPoints(axisEnd.Translation, location.Translation);
+			TxJoint equalizingJoint = txLinkGun.CreateJoint(equalizingJointData);
+			equalizingJoint.MaxSpeed = 10000;
+			equalizingJoint.MaxAcceleration = 10000;
 			// Equalizing follows Main only while Main is at or below zero, at half its value. For
 			// example, Main = -10 gives Equalizing = -5, and Main = 50 gives 0, so the body stays
 			// put on the positive side.
-			txJoint2.KinematicsFunction = "(((D(Main)) <= (0))*((D(Main)/(2))))";
+			equalizingJoint.KinematicsFunction = "(((D(Main)) <= (0))*((D(Main)/(2))))";
 
 			//*****将焊枪置于CLOSE位置*****
-			ITxDevice srcDevice1 = link11.Collection as ITxDevice;
+			ITxDevice gunDevice = movingLink.Collection as ITxDevice;
 			try
 			{
-				TxPose pose1 = srcDevice1.GetPoseByName("CLOSE");
+				TxPose pose1 = gunDevice.GetPoseByName("CLOSE");
 				if (pose1 != null)
 				{
-					srcDevice1.CurrentPose = pose1.PoseData;
+					gunDevice.CurrentPose = pose1.PoseData;
 					// CLOSE takes whichever limit is nearer zero in magnitude. For example, with
 					// limits -10 and 200, CLOSE is -10 and OPEN is 200. With equal magnitudes,
-					// CLOSE gets lowlimit and OPEN gets uplimit.
-					if (Math.Abs(uplimit) < Math.Abs(lowlimit))
+					// CLOSE gets upperLimit and OPEN gets lowerLimit.
+					if (Math.Abs(lowerLimit) < Math.Abs(upperLimit))
 					{
-						txJoint1.CurrentValue = uplimit;
+						mainJoint.CurrentValue = lowerLimit;
 					}
 					else
 					{
-						txJoint1.CurrentValue = lowlimit;
+						mainJoint.CurrentValue = upperLimit;
 					}
 					// The old pose is deleted once it has been applied, so that a new pose with
 					// the same name can be created below.
-					srcDevice1.GetPoseByName("CLOSE").Delete();
+					gunDevice.GetPoseByName("CLOSE").Delete();
 				}
 			}
 			catch (Exception)
@@ -846,24 +845,24 @@ namespace GARLALIX.PS.GunDefineC
 			}
 			// This repeats the value outside the try so the joint is set even when no earlier
 			// CLOSE pose exists or the lookup throws.
-			if (Math.Abs(uplimit) < Math.Abs(lowlimit))
+			if (Math.Abs(lowerLimit) < Math.Abs(upperLimit))
 			{
-				txJoint1.CurrentValue = uplimit;
+				mainJoint.CurrentValue = lowerLimit;
 			}
 			else
 			{
-				txJoint1.CurrentValue = lowlimit;
+				mainJoint.CurrentValue = upperLimit;
 			}
 			try
 			{
 				TxPoseData pose1Data = new TxPoseData();
 				// The pose records whatever joint values the device holds now, which includes
 				// Equalizing as derived from Main.
-				pose1Data.JointValues = srcDevice1.CurrentPose.JointValues;
+				pose1Data.JointValues = gunDevice.CurrentPose.JointValues;
 				TxPoseCreationData pose1CreatePoseData = new TxPoseCreationData("CLOSE", pose1Data);
 				// CreateAtInstance is set to false for both the CLOSE and the OPEN pose.
 				pose1CreatePoseData.CreateAtInstance = false;
-				srcDevice1.CreatePose(pose1CreatePoseData);
+				gunDevice.CreatePose(pose1CreatePoseData);
 			}
 			catch (Exception)
 			{
@@ -872,39 +871,39 @@ namespace GARLALIX.PS.GunDefineC
 			//*****将焊枪置于OPEN位置*****
 			try
 			{
-				TxPose pose1 = srcDevice1.GetPoseByName("OPEN");
+				TxPose pose1 = gunDevice.GetPoseByName("OPEN");
 				if (pose1 != null)
 				{
-					srcDevice1.CurrentPose = pose1.PoseData;
-					if (Math.Abs(uplimit) >= Math.Abs(lowlimit))
+					gunDevice.CurrentPose = pose1.PoseData;
+					if (Math.Abs(lowerLimit) >= Math.Abs(upperLimit))
 					{
-						txJoint1.CurrentValue = uplimit;
+						mainJoint.CurrentValue = lowerLimit;
 					}
 					else
 					{
-						txJoint1.CurrentValue = lowlimit;
+						mainJoint.CurrentValue = upperLimit;
 					}
-					srcDevice1.GetPoseByName("OPEN").Delete();
+					gunDevice.GetPoseByName("OPEN").Delete();
 				}
 			}
 			catch (Exception)
 			{
 			}
-			if (Math.Abs(uplimit) >= Math.Abs(lowlimit))
+			if (Math.Abs(lowerLimit) >= Math.Abs(upperLimit))
 			{
-				txJoint1.CurrentValue = uplimit;
+				mainJoint.CurrentValue = lowerLimit;
 			}
 			else
 			{
-				txJoint1.CurrentValue = lowlimit;
+				mainJoint.CurrentValue = upperLimit;
 			}
 			try
 			{
 				TxPoseData pose1Data = new TxPoseData();
-				pose1Data.JointValues = srcDevice1.CurrentPose.JointValues;
+				pose1Data.JointValues = gunDevice.CurrentPose.JointValues;
 				TxPoseCreationData pose1CreatePoseData = new TxPoseCreationData("OPEN", pose1Data);
 				pose1CreatePoseData.CreateAtInstance = false;
-				srcDevice1.CreatePose(pose1CreatePoseData);
+				gunDevice.CreatePose(pose1CreatePoseData);
 			}
 			catch (Exception)
 			{
@@ -914,8 +913,7 @@ namespace GARLALIX.PS.GunDefineC
 			// are applied.
 			try
 			{
-				ITxObjectCollection objGun1 = txObjGun.Object as ITxObjectCollection;
-				TxObjectList objList = objGun1.GetDirectDescendants(typeFilter);
+				TxObjectList objList = objGun.GetDirectDescendants(typeFilter);
 				foreach (ITxObject o in objList)
 				{
 					try
@@ -932,13 +930,13 @@ namespace GARLALIX.PS.GunDefineC
 			{
 			}
 			TxApplication.RefreshDisplay();
-			ITxDisplayableObject disObj1 = srcDevice1 as ITxDisplayableObject;
+			ITxDisplayableObject disObj1 = gunDevice as ITxDisplayableObject;
 			// Link colours are applied after RestoreColor, so they take effect on the new links.
 			// The device colour is set first and the link colours after it.
 			disObj1.Color = ColorBody;
-			link12.Color = ColorFixed;
-			link11.Color = ColorMove;
-			link13.Color = ColorBody;
+			fixedLink.Color = ColorFixed;
+			movingLink.Color = ColorMove;
+			bodyLink.Color = ColorBody;
 			MessageBox.Show("定义完成");
 			Clear();
 		}
