@@ -41,8 +41,8 @@ namespace GARLALIX.PS.RobotParamSet
                 // Each box holds keywords separated by '/'. With the default "Pick/Drop_Part", a
                 // name containing "Pick" or "Drop_Part" matches. Contains is case-sensitive, so
                 // "pick" would not match "Pick".
-                string[] weldArr = textBoxWeld.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxWeld.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     // Empty pieces, as left by "a//b" or a trailing '/', are dropped by the split;
                     // they would match every name.
@@ -57,8 +57,8 @@ namespace GARLALIX.PS.RobotParamSet
             // keyword and a home keyword is therefore glue.
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxGlue.Text))
             {
-                string[] weldArr = textBoxGlue.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxGlue.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     if (name.Contains(item))
                     {
@@ -69,8 +69,8 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxArc.Text))
             {
-                string[] weldArr = textBoxArc.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxArc.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     if (name.Contains(item))
                     {
@@ -81,8 +81,8 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxRoll.Text))
             {
-                string[] weldArr = textBoxRoll.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxRoll.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     if (name.Contains(item))
                     {
@@ -93,8 +93,8 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxhome.Text))
             {
-                string[] weldArr = textBoxhome.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxhome.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     if (name.Contains(item))
                     {
@@ -105,8 +105,8 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxPart.Text))
             {
-                string[] weldArr = textBoxPart.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxPart.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     if (name.Contains(item))
                     {
@@ -117,8 +117,8 @@ namespace GARLALIX.PS.RobotParamSet
             }
             if (returnValue == LocType.other && !string.IsNullOrEmpty(textBoxTool.Text))
             {
-                string[] weldArr = textBoxTool.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string item in weldArr)
+                string[] keywords = textBoxTool.Text.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string item in keywords)
                 {
                     if (name.Contains(item))
                     {
@@ -269,33 +269,13 @@ namespace GARLALIX.PS.RobotParamSet
                     radioButtonFANUC.Checked = true;
                 }
 
-                XmlNode key1 = root.SelectSingleNode("KEY1");
-                string keyword1 = key1.InnerText;
-                textBoxWeld.Text = keyword1;
-
-                XmlNode key2 = root.SelectSingleNode("KEY2");
-                string keyword2 = key2.InnerText;
-                textBoxGlue.Text = keyword2;
-
-                XmlNode key3 = root.SelectSingleNode("KEY3");
-                string keyword3 = key3.InnerText;
-                textBoxArc.Text = keyword3;
-
-                XmlNode key4 = root.SelectSingleNode("KEY4");
-                string keyword4 = key4.InnerText;
-                textBoxRoll.Text = keyword4;
-
-                XmlNode key5 = root.SelectSingleNode("KEY5");
-                string keyword5 = key5.InnerText;
-                textBoxhome.Text = keyword5;
-
-                XmlNode key6 = root.SelectSingleNode("KEY6");
-                string keyword6 = key6.InnerText;
-                textBoxPart.Text = keyword6;
-
-                XmlNode key7 = root.SelectSingleNode("KEY7");
-                string keyword7 = key7.InnerText;
-                textBoxTool.Text = keyword7;
+                textBoxWeld.Text = root.SelectSingleNode("KEY1").InnerText;
+                textBoxGlue.Text = root.SelectSingleNode("KEY2").InnerText;
+                textBoxArc.Text = root.SelectSingleNode("KEY3").InnerText;
+                textBoxRoll.Text = root.SelectSingleNode("KEY4").InnerText;
+                textBoxhome.Text = root.SelectSingleNode("KEY5").InnerText;
+                textBoxPart.Text = root.SelectSingleNode("KEY6").InnerText;
+                textBoxTool.Text = root.SelectSingleNode("KEY7").InnerText;
             }
             catch (Exception)
             {

@@ -162,7 +162,6 @@ namespace GARLALIX.PS.RobotSafeCheck
                 TxRobot rb = robotPath.Robot as TxRobot;
                 string rbName = rb.Name;
                 string opName = robotPath.Name;
-                TxOlpControllerUtilities utils = new TxOlpControllerUtilities();
                 // Can be null if neither the robot's controller nor the "Default" controller
                 // provides services; in that case no inverse is computed for this path, and each
                 // location is reported as unreachable.
@@ -172,8 +171,8 @@ namespace GARLALIX.PS.RobotSafeCheck
                 TxJumpToLocationStatus status = TxJumpToLocationStatus.OK;
 
                 //查找焊枪轴值
-                double gunJ1MaxValue = 0;
-                double gunJ2MaxValue = 0;
+                double gunMaxMagnitude = 0;
+                double gunMaxLimit = 0;
                 bool hasGunServo = false;
                 //查找焊枪伺服最大值
                 if (robotPath is TxWeldOperation)
@@ -202,19 +201,19 @@ namespace GARLALIX.PS.RobotSafeCheck
                             {
                                 double min = axis.HardLimitsData.LowerHardLimit;
                                 double max = axis.HardLimitsData.UpperHardLimit;
-                                // The limit with the larger magnitude is kept. gunJ1MaxValue holds
-                                // its absolute value for the comparison, and gunJ2MaxValue keeps
-                                // the sign for the message. For example, limits -120 and 80 give
-                                // 120 and -120.
+                                // The limit with the larger magnitude is kept. gunMaxMagnitude
+                                // holds its absolute value for the comparison, and gunMaxLimit
+                                // keeps the sign for the message. For example, limits -120 and 80
+                                // give 120 and -120.
                                 if(Math.Abs(min)> Math.Abs(max))
                                 {
-                                    gunJ1MaxValue = Math.Round(Math.Abs(min), 2);
-                                    gunJ2MaxValue = Math.Round(min, 2);
+                                    gunMaxMagnitude = Math.Round(Math.Abs(min), 2);
+                                    gunMaxLimit = Math.Round(min, 2);
                                 }
                                 else
                                 {
-                                    gunJ1MaxValue = Math.Round(Math.Abs(max), 2);
-                                    gunJ2MaxValue = Math.Round(max, 2);
+                                    gunMaxMagnitude = Math.Round(Math.Abs(max), 2);
+                                    gunMaxLimit = Math.Round(max, 2);
                                 }
                                
                                 paramHandler = null;
@@ -324,8 +323,7 @@ namespace GARLALIX.PS.RobotSafeCheck
                                 // Init runs before each inverse check so the services are bound to
                                 // this path's robot.
                                 roboticControllerServices.Init(rb);
-                                ITxRoboticLocationOperation temp = ob as ITxRoboticLocationOperation;
-                                status = roboticControllerServices.CheckInverse(temp, data, TxRobotInverseData.TxInverseType.BestInverse, ref inverse);
+                                status = roboticControllerServices.CheckInverse(robLoc, data, TxRobotInverseData.TxInverseType.BestInverse, ref inverse);
                             }
                             if(status!= TxJumpToLocationStatus.OK
                                 || inverse == null)
@@ -448,10 +446,10 @@ namespace GARLALIX.PS.RobotSafeCheck
 
                                         double result = double.Parse(value);
                                         //判断轴极限的90%
-                                        if (Math.Abs(result) > gunJ1MaxValue*0.9)
+                                        if (Math.Abs(result) > gunMaxMagnitude*0.9)
                                         {
                                             WriteErrorLine(rbName, opName, ob.Name, "PRITEREL004-005",
-                                                string.Format("焊枪伺服值{0}超过最大值{1}的90%",result,gunJ2MaxValue));
+                                                string.Format("焊枪伺服值{0}超过最大值{1}的90%",result,gunMaxLimit));
                                         }
                                     }
                                 }

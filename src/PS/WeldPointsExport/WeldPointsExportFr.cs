@@ -181,14 +181,14 @@ namespace GARLALIX.PS.WeldPointsExport
             // yet visited. Each path goes to the front, so the export keeps grid order.
             for (int i = weldOperationCount - 1; i >= 0; i--)
             {
-                ITxObject txObjet = weldOperationList[i];
-                if (txObjet is TxWeldOperation)
+                ITxObject txObject = weldOperationList[i];
+                if (txObject is TxWeldOperation)
                 {
-                    weldOpList.Insert(0, txObjet as TxWeldOperation);
+                    weldOpList.Insert(0, txObject as TxWeldOperation);
                 }
                 else
                 {
-                    this.txObjGridCtrl.Objects.Remove(txObjet);
+                    this.txObjGridCtrl.Objects.Remove(txObject);
                 }
             }
             weldOperationCount = weldOpList.Count;
@@ -251,8 +251,8 @@ namespace GARLALIX.PS.WeldPointsExport
             }
         }
 
-        private Dictionary<String, HybridShapeSphere> pointList2 = new Dictionary<string, HybridShapeSphere>();
-        private Dictionary<HybridShapeSphere, TxVector> vecList2 = new Dictionary<HybridShapeSphere, TxVector>();
+        private Dictionary<String, HybridShapeSphere> sphereByName = new Dictionary<string, HybridShapeSphere>();
+        private Dictionary<HybridShapeSphere, TxVector> locationBySphere = new Dictionary<HybridShapeSphere, TxVector>();
         private void Export2CATIA(ref List<TxWeldOperation> weldOpList, ref TxTransformation frame, double dia)
         {
             // Only the first export (or one with no CATIA handle) creates a new part and empties
@@ -260,8 +260,8 @@ namespace GARLALIX.PS.WeldPointsExport
             // detected against points exported earlier.
             if (firstExportCATIA || catia == null)
             {
-                pointList2.Clear();
-                vecList2.Clear();
+                sphereByName.Clear();
+                locationBySphere.Clear();
 
                 // The process count is used for the warning below when more than one CATIA
                 // instance is running.
@@ -422,16 +422,14 @@ namespace GARLALIX.PS.WeldPointsExport
                     }
                 }
 
-                HybridBody hybridBody1 = parentBody;
-                if (hybridBody1 == null)
+                if (parentBody == null)
                 {
                     continue;
                 }
 
                 TxObjectList operationList = new TxObjectList();
-                ITxObjectCollection childCol = operation;
                 ITxTypeFilter filter = new TxTypeFilter(typeof(ITxObject));
-                TxObjectList childObjList = childCol.GetDirectDescendants(filter);
+                TxObjectList childObjList = operation.GetDirectDescendants(filter);
                 // Weld mode: via locations are kept only when their name contains the keyword,
                 // non-projected weld locations are dropped, and other robotic locations are kept.
                 if (radioButtonWeld.Checked)
@@ -505,16 +503,16 @@ namespace GARLALIX.PS.WeldPointsExport
                     double z = Math.Round(translate.Z, 2);
                     HybridShapePointCoord pointCoord = hybridShapeFactory.AddNewPointCoord(x, y, z);
                     pointCoord.set_Name(name);
-                    hybridBody1.AppendHybridShape(pointCoord);
+                    parentBody.AppendHybridShape(pointCoord);
 
                         HybridShapeSphere sphere = null;
                         Reference reference = this.mainPart.CreateReferenceFromObject(pointCoord);
                         // The text box holds the diameter, so the radius is half of it. The
                         // default of 16 gives a sphere of radius 8, covering the full latitude and
                         // longitude range.
-                        sphere = this.hybridShapeFactory.AddNewSphere(reference, null, (double)(dia / 2), -90, 90, -180, 180);
+                        sphere = this.hybridShapeFactory.AddNewSphere(reference, null, dia / 2, -90, 90, -180, 180);
                         sphere.set_Name(name);
-                    hybridBody1.AppendHybridShape(sphere);
+                    parentBody.AppendHybridShape(sphere);
 
                     // The part is updated before the sphere is selected, and the selection then
                     // holds only this sphere for the colour calls below.
@@ -527,8 +525,8 @@ namespace GARLALIX.PS.WeldPointsExport
                         int assignedPartsCount = 0;
                         try
                         {
-                            TxWeldLocationOperation operation1 = locatableObject as TxWeldLocationOperation;
-                            TxWeldPoint weldPoint = operation1.WeldPoint;
+                            TxWeldLocationOperation weldLocation = locatableObject as TxWeldLocationOperation;
+                            TxWeldPoint weldPoint = weldLocation.WeldPoint;
                             TxObjectList assignedParts = weldPoint.AssignedParts;
                             if (assignedParts != null && assignedParts.Count > 0)
                             {
@@ -557,19 +555,19 @@ namespace GARLALIX.PS.WeldPointsExport
 
                         // For a repeated name, both this sphere and the first sphere with that
                         // name are recoloured. The map keeps pointing at the first sphere.
-                        if (pointList2.ContainsKey(name))
+                        if (sphereByName.ContainsKey(name))
                         {
-                            selection.Add(pointList2[name]);
+                            selection.Add(sphereByName[name]);
                             selection.VisProperties.SetRealColor(255, 0, 255, 0);
                             selection.Clear();
                             selection.Add(sphere);
                         }
                         else
                         {
-                            pointList2.Add(name, sphere);
+                            sphereByName.Add(name, sphere);
                         }
 
-                            foreach (KeyValuePair<HybridShapeSphere, TxVector> vec in vecList2)
+                            foreach (KeyValuePair<HybridShapeSphere, TxVector> vec in locationBySphere)
                             {
                                 // The offset uses the unrounded translation, not the values
                                 // rounded for the point, so rounding never merges or splits near
@@ -601,7 +599,7 @@ namespace GARLALIX.PS.WeldPointsExport
                         // The point is added only after the comparison, so it is never tested
                         // against itself. It stays in the map for later paths and later exports
                         // into the same part.
-                        vecList2.Add(sphere, translate);
+                        locationBySphere.Add(sphere, translate);
                     }
 
                     this.mainPart.Update();
@@ -643,8 +641,8 @@ namespace GARLALIX.PS.WeldPointsExport
             MessageBox.Show("焊点信息导出完成！\n请查看CATIA并手动保存！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private Dictionary<String, int> pointList = new Dictionary<string,int>();
-        private Dictionary<int, TxVector> vecList = new Dictionary<int, TxVector>();
+        private Dictionary<String, int> rowByName = new Dictionary<string,int>();
+        private Dictionary<int, TxVector> locationByRow = new Dictionary<int, TxVector>();
 
         private void Export2Excel(ref List<TxWeldOperation> weldOpList, ref TxTransformation frame)
         {            
@@ -683,8 +681,8 @@ namespace GARLALIX.PS.WeldPointsExport
                     this.excelPath = excelPath + "\\焊点信息表" + dateTimeStr + ".xls";
                 }
 
-                pointList.Clear();
-                vecList.Clear();
+                rowByName.Clear();
+                locationByRow.Clear();
 
                 this.sheet = this.book.addSheet("焊点信息");
                 Format fm = this.book.addFormat();
@@ -744,9 +742,8 @@ namespace GARLALIX.PS.WeldPointsExport
                     stationName = station.Name;
                 }
                 TxObjectList operationList = new TxObjectList();
-                ITxObjectCollection childCol = operation;
                 ITxTypeFilter filter = new TxTypeFilter(typeof(ITxObject));
-                TxObjectList childObjList = childCol.GetDirectDescendants(filter);
+                TxObjectList childObjList = operation.GetDirectDescendants(filter);
                 if (radioButtonWeld.Checked)
                 {
                     foreach (ITxObject childObj in childObjList)
@@ -842,8 +839,7 @@ namespace GARLALIX.PS.WeldPointsExport
                         foreach (var comm in op.Commands)
                         {
                             TxRoboticCommand com = comm as TxRoboticCommand;
-                            String temp = com.Text + "\n";
-                            commandStr += temp;
+                            commandStr += com.Text + "\n";
                         }
                         this.sheet.writeStr(row, 11, commandStr);
                     }
@@ -855,7 +851,7 @@ namespace GARLALIX.PS.WeldPointsExport
                     {
                         // A repeated name flags both the current row and the first row with that
                         // name. Each flag text is appended to column 13 at most once per row.
-                        if (pointList.ContainsKey(name))
+                        if (rowByName.ContainsKey(name))
                         {
                             String remark = "";
                             try
@@ -874,31 +870,31 @@ namespace GARLALIX.PS.WeldPointsExport
                                 this.sheet.writeStr(row, 13, remark + "，名称重复", fm2);
                             }
 
-                            String remark1 = "";
+                            String otherRemark = "";
                             try
                             {
-                                remark1 = this.sheet.readStr(pointList[name], 13);
+                                otherRemark = this.sheet.readStr(rowByName[name], 13);
                             }
                             catch (Exception)
                             {
                             }
-                            if (string.IsNullOrEmpty(remark1))
+                            if (string.IsNullOrEmpty(otherRemark))
                             {
-                                this.sheet.writeStr(pointList[name], 13, "名称重复", fm2);
+                                this.sheet.writeStr(rowByName[name], 13, "名称重复", fm2);
                             }
-                            else if (!remark1.Contains("名称重复"))
+                            else if (!otherRemark.Contains("名称重复"))
                             {
-                                this.sheet.writeStr(pointList[name], 13, remark1 + "，名称重复", fm2);
+                                this.sheet.writeStr(rowByName[name], 13, otherRemark + "，名称重复", fm2);
                             }
                         }
                         else
                         {
                             // Only the first row with each name is remembered, so later repeats
                             // all point back to it.
-                            pointList.Add(name, row);
+                            rowByName.Add(name, row);
                         }
 
-                        foreach (KeyValuePair<int, TxVector> vec in vecList)
+                        foreach (KeyValuePair<int, TxVector> vec in locationByRow)
                         {
                             TxVector val = vec.Value - translate;
                             // This uses the same proximity rule as the CATIA export: only
@@ -929,27 +925,27 @@ namespace GARLALIX.PS.WeldPointsExport
                                     this.sheet.writeStr(row, 13, remark + "，坐标重复", fm2);
                                 }
 
-                                String remark1 = "";
+                                String otherRemark = "";
                                 try
                                 {
-                                    remark1 = this.sheet.readStr(vec.Key, 13);
+                                    otherRemark = this.sheet.readStr(vec.Key, 13);
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                if (string.IsNullOrEmpty(remark1))
+                                if (string.IsNullOrEmpty(otherRemark))
                                 {
                                     this.sheet.writeStr(vec.Key, 13, "坐标重复", fm2);
                                 }
-                                else if (!remark1.Contains("坐标重复"))
+                                else if (!otherRemark.Contains("坐标重复"))
                                 {
-                                    this.sheet.writeStr(vec.Key, 13, remark1 + "，坐标重复", fm2);
+                                    this.sheet.writeStr(vec.Key, 13, otherRemark + "，坐标重复", fm2);
                                 }
                             }
                         }
                         // The row is recorded after the comparison, so a point never flags itself.
                         // Rows from earlier exports into the same file stay in the map.
-                        vecList.Add(row, translate);
+                        locationByRow.Add(row, translate);
 
                         // Column 12 is written as 0 first so that it has a value even if the part
                         // lookup throws. Part names then fill columns 14 onward, one per part.
@@ -957,8 +953,8 @@ namespace GARLALIX.PS.WeldPointsExport
                         this.sheet.writeNum(row, 12, assignedPartsCount);
                         try
                         {
-                            TxWeldLocationOperation operation1 = locatableObject as TxWeldLocationOperation;
-                            TxWeldPoint weldPoint = operation1.WeldPoint;
+                            TxWeldLocationOperation weldLocation = locatableObject as TxWeldLocationOperation;
+                            TxWeldPoint weldPoint = weldLocation.WeldPoint;
                             TxObjectList assignedParts = weldPoint.AssignedParts;
                             if (assignedParts != null && assignedParts.Count > 0)
                             {
