@@ -21,7 +21,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
         {
             public string Name;
             public TxPlcSignalDataType Type;
-            public string commment;
+            public string Comment;
         }
         #region 构造函数
         public RobotSignalsImportFr()
@@ -40,7 +40,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
         /// Maps a block entry or exit hardware type to a signal data type, so linked signals follow
         /// the block's own type rather than the sheet's.
         /// </summary>
-        private Dictionary<TxPlcHardwareType, TxPlcSignalDataType> TypeDic2 = new Dictionary<TxPlcHardwareType, TxPlcSignalDataType>();
+        private Dictionary<TxPlcHardwareType, TxPlcSignalDataType> HardwareTypeDic = new Dictionary<TxPlcHardwareType, TxPlcSignalDataType>();
         #endregion
 
        
@@ -107,13 +107,13 @@ namespace GARLALIX.PSVC.RobotSignalsImport
             TypeDic.Add("REAL", TxPlcSignalDataType.xtbsdtReal);
             TypeDic.Add("WORD", TxPlcSignalDataType.xtbsdtWord);
 
-            TypeDic2.Add(TxPlcHardwareType.Bool, TxPlcSignalDataType.xtbsdtBool);
-            TypeDic2.Add(TxPlcHardwareType.Byte, TxPlcSignalDataType.xtbsdtByte);
-            TypeDic2.Add(TxPlcHardwareType.DInt, TxPlcSignalDataType.xtbsdtDInt);
-            TypeDic2.Add(TxPlcHardwareType.DWord, TxPlcSignalDataType.xtbsdtDWord);
-            TypeDic2.Add(TxPlcHardwareType.Int, TxPlcSignalDataType.xtbsdtInt);
-            TypeDic2.Add(TxPlcHardwareType.Real, TxPlcSignalDataType.xtbsdtReal);
-            TypeDic2.Add(TxPlcHardwareType.Word, TxPlcSignalDataType.xtbsdtWord);
+            HardwareTypeDic.Add(TxPlcHardwareType.Bool, TxPlcSignalDataType.xtbsdtBool);
+            HardwareTypeDic.Add(TxPlcHardwareType.Byte, TxPlcSignalDataType.xtbsdtByte);
+            HardwareTypeDic.Add(TxPlcHardwareType.DInt, TxPlcSignalDataType.xtbsdtDInt);
+            HardwareTypeDic.Add(TxPlcHardwareType.DWord, TxPlcSignalDataType.xtbsdtDWord);
+            HardwareTypeDic.Add(TxPlcHardwareType.Int, TxPlcSignalDataType.xtbsdtInt);
+            HardwareTypeDic.Add(TxPlcHardwareType.Real, TxPlcSignalDataType.xtbsdtReal);
+            HardwareTypeDic.Add(TxPlcHardwareType.Word, TxPlcSignalDataType.xtbsdtWord);
         }
         #endregion
 
@@ -159,20 +159,20 @@ namespace GARLALIX.PSVC.RobotSignalsImport
         private void buttonOK_Click(object sender, EventArgs e)
         {
             TxObjectList objects = txObjGridCtrl.Objects; //Take exiting  objects
-            int nCount = objects.Count;
+            int blockCount = objects.Count;
             
-            if (nCount == 0) //None exist
+            if (blockCount == 0) //None exist
             {
                 System.Windows.Forms.MessageBox.Show("请至少选择一个逻辑块和机器人对象！");
             }
             else
             {
-                TxObjectList objectsCmp = txObjGridCtrlRobot.Objects; //Take exiting  objects
-                int nCount2 = objectsCmp.Count;
+                TxObjectList robots = txObjGridCtrlRobot.Objects; //Take exiting  objects
+                int robotCount = robots.Count;
 
                 // Checked once on the raw counts and again after filtering, since dropping invalid
                 // objects can change either count.
-                if (nCount2 != nCount)
+                if (robotCount != blockCount)
                 {
                     System.Windows.Forms.MessageBox.Show("逻辑块数量与机器人数量不一致，请保证一一对应关系！");
                 }
@@ -180,7 +180,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                 {
                     List<ITxPlcLogicResource> LogicResource_List = new List<ITxPlcLogicResource>();
                     //清除非法对象
-                    for (int i = nCount - 1; i >= 0; i--)
+                    for (int i = blockCount - 1; i >= 0; i--)
                     {
                         ITxObject obj = objects[i]; 
                         if (obj is ITxPlcLogicResource)
@@ -193,9 +193,9 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                             txObjGridCtrl.Objects = objects;
                         }
                     }
-                    nCount = LogicResource_List.Count;
+                    blockCount = LogicResource_List.Count;
 
-                    if (nCount == 0) //None exist
+                    if (blockCount == 0) //None exist
                     {
                         System.Windows.Forms.MessageBox.Show("请至少选择一个逻辑块和机器人对象！");
                     }
@@ -203,9 +203,9 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                     {
                         List<TxRobot> Robot_List = new List<TxRobot>();
                         //清除非法对象
-                        for (int i = nCount2 - 1; i >= 0; i--)
+                        for (int i = robotCount - 1; i >= 0; i--)
                         {
-                            ITxObject obj = objectsCmp[i];
+                            ITxObject obj = robots[i];
                             if (obj is TxRobot)
                             {
                                 Robot_List.Add(obj as TxRobot);
@@ -215,20 +215,20 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                 txObjGridCtrlRobot.Objects.Remove(obj);
                             }
                         }
-                        nCount2 = Robot_List.Count;
+                        robotCount = Robot_List.Count;
 
-                        if(nCount2!=nCount)
+                        if(robotCount!=blockCount)
                         {
                             System.Windows.Forms.MessageBox.Show("逻辑块数量与机器人数量不一致，请保证一一对应关系！");
                         }
                         else
                         {
-                            string strplc = "机器人";
+                            string stdName = "机器人";
                             // The sheet name is built from this fixed robot label, and the file
                             // must already exist from the SignalsImport command.
-                            string strMeet_file = PublicFunc.GetWinPath("SignalsImport_" + strplc + ".xls");
+                            string stdFilePath = PublicFunc.GetWinPath("SignalsImport_" + stdName + ".xls");
 
-                            if (File.Exists(strMeet_file) == false)
+                            if (File.Exists(stdFilePath) == false)
                             {
                                 System.Windows.Forms.MessageBox.Show("机器人信号标准文件不存在，请先在SignalsImport功能中导入机器人信号标准。");
                                 return;
@@ -236,13 +236,13 @@ namespace GARLALIX.PSVC.RobotSignalsImport
 
                             libxl.Book book = new libxl.BinBook();
                             book.setKey("<LIBXL_LICENSE_NAME>", "<LIBXL_LICENSE_KEY>");
-                            book.load(strMeet_file);
+                            book.load(stdFilePath);
                             libxl.Sheet sheet = book.getSheet(0);
 
                             bool firstWrite = true;
 
-                            Dictionary<string, SignalInfo> SignalInfoDic = new Dictionary<string, SignalInfo>();
-                            Dictionary<string, SignalInfo> SignalInfoDic2 = new Dictionary<string, SignalInfo>();
+                            Dictionary<string, SignalInfo> SignalInfoDicToRobot = new Dictionary<string, SignalInfo>();
+                            Dictionary<string, SignalInfo> SignalInfoDicFromRobot = new Dictionary<string, SignalInfo>();
 
                             List<SignalInfo> SignalInfoDicRobot_NoMapping = new List<SignalInfo>();
                             List<SignalInfo> SignalInfoDicLB_NoMapping = new List<SignalInfo>();
@@ -306,11 +306,11 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                             // not in the table; SignalsImport's import check lets
                                             // only its exact keys into the standard's rows read here.
                                             value.Type = TypeDic[datatype];
-                                            value.commment = descr;
+                                            value.Comment = descr;
                                             //找到对应项
-                                            if (SignalInfoDic.ContainsKey(plcAddress) == false)
+                                            if (SignalInfoDicToRobot.ContainsKey(plcAddress) == false)
                                             {
-                                                SignalInfoDic.Add(plcAddress, value);
+                                                SignalInfoDicToRobot.Add(plcAddress, value);
                                             }
                                         }
                                         else if (String.IsNullOrEmpty(plcAddress) && !String.IsNullOrEmpty(rbAddress))
@@ -318,7 +318,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                             SignalInfo value;
                                             value.Name = rbAddress;
                                             value.Type = TypeDic[datatype];
-                                            value.commment = descr;
+                                            value.Comment = descr;
                                             SignalInfoDicRobot_NoMapping.Add(value);
                                         }
                                     }
@@ -372,11 +372,11 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                             SignalInfo value;
                                             value.Name = rbAddress;
                                             value.Type = TypeDic[datatype];
-                                            value.commment = descr;
+                                            value.Comment = descr;
                                             //找到对应项
-                                            if (SignalInfoDic2.ContainsKey(plcAddress) == false)
+                                            if (SignalInfoDicFromRobot.ContainsKey(plcAddress) == false)
                                             {
-                                                SignalInfoDic2.Add(plcAddress, value);
+                                                SignalInfoDicFromRobot.Add(plcAddress, value);
                                             }
                                         }
                                         else if (String.IsNullOrEmpty(plcAddress) && !String.IsNullOrEmpty(rbAddress))
@@ -384,7 +384,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                             SignalInfo value;
                                             value.Name = rbAddress;
                                             value.Type = TypeDic[datatype];
-                                            value.commment = descr;
+                                            value.Comment = descr;
                                             SignalInfoDicLB_NoMapping.Add(value);
                                         }
                                     }
@@ -402,7 +402,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
 
                             // Runs over the paired lists by the same index, so block i always goes
                             // with robot i.
-                            for (int i = nCount - 1; i >= 0; i--)
+                            for (int i = blockCount - 1; i >= 0; i--)
                             {
                                 ITxPlcLogicResource LogicResource = LogicResource_List[i];
                                 TxRobot robot = Robot_List[i];
@@ -421,10 +421,10 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                     string lgName = LogicResource.Name;
                                     #region PlcLogicBehaviorEntry
 
-                                    ITxPlcLogicBehaviorEntry[] entrys = PlcLogicBehavior.Entries;
+                                    ITxPlcLogicBehaviorEntry[] entries = PlcLogicBehavior.Entries;
 
-                                    List<string> writedNames = new List<string>();
-                                    foreach (var item in entrys)
+                                    List<string> connectedEntries = new List<string>();
+                                    foreach (var item in entries)
                                     {
                                         string key = item.Name;
                                         TxPlcHardwareType hardwareType = item.HardwareType;
@@ -433,21 +433,21 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                         // table gets a to-robot signal connected to it. Its name
                                         // is the block name, then "_", then the robot name, e.g.
                                         // block "LB01" and robot name "Start" give "LB01_Start".
-                                        if (SignalInfoDic.ContainsKey(key))
+                                        if (SignalInfoDicToRobot.ContainsKey(key))
                                         {
-                                            SignalInfo info = SignalInfoDic[key];
+                                            SignalInfo info = SignalInfoDicToRobot[key];
 
                                             TxPlcToRobotSignal toRobotSignal = program.CreateToRobotSignal(new TxPlcToRobotSignalCreationData(lgName + "_" + info.Name));
                                             toRobotSignal.PrivateName = info.Name;
                                             // Takes the entry's hardware type, not the sheet type;
-                                            // TypeDic2 throws on a hardware type outside its seven
+                                            // HardwareTypeDic throws on a hardware type outside its seven
                                             // keys.
-                                            toRobotSignal.DataType = TypeDic2[hardwareType];
-                                            toRobotSignal.Comment = info.commment;
+                                            toRobotSignal.DataType = HardwareTypeDic[hardwareType];
+                                            toRobotSignal.Comment = info.Comment;
 
                                             item.ConnectSignal(toRobotSignal);
 
-                                            writedNames.Add(key);
+                                            connectedEntries.Add(key);
 
                                             robot.AddToRobotSignal(toRobotSignal);
                                         }
@@ -455,16 +455,16 @@ namespace GARLALIX.PSVC.RobotSignalsImport
 
                                     // Rows with no matching entry still give the robot a signal,
                                     // unconnected and typed from the sheet.
-                                    foreach (var item in SignalInfoDic)
+                                    foreach (var item in SignalInfoDicToRobot)
                                     {
-                                        if (!writedNames.Contains(item.Key))
+                                        if (!connectedEntries.Contains(item.Key))
                                         {
                                             SignalInfo info = item.Value;
 
                                             TxPlcToRobotSignal toSignal = program.CreateToRobotSignal(new TxPlcToRobotSignalCreationData(lgName + "_" + info.Name));
                                             toSignal.PrivateName = info.Name;
                                             toSignal.DataType = info.Type;
-                                            toSignal.Comment = info.commment;
+                                            toSignal.Comment = info.Comment;
 
                                             robot.AddToRobotSignal(toSignal);
                                         }
@@ -477,7 +477,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                         TxPlcToRobotSignal toSignal = program.CreateToRobotSignal(new TxPlcToRobotSignalCreationData(lgName + "_" + item.Name));
                                         toSignal.PrivateName = item.Name;
                                         toSignal.DataType = item.Type;
-                                        toSignal.Comment = item.commment;
+                                        toSignal.Comment = item.Comment;
 
                                         robot.AddToRobotSignal(toSignal);
                                     }
@@ -487,7 +487,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
 
                                     ITxPlcLogicBehaviorExit[] exits = PlcLogicBehavior.Exits;
 
-                                    List<string> writedNames2 = new List<string>();
+                                    List<string> connectedExits = new List<string>();
                                     foreach (var item in exits)
                                     {
                                         string key = item.Name;
@@ -495,18 +495,18 @@ namespace GARLALIX.PSVC.RobotSignalsImport
 
                                         // Exits are matched against the second table the same way,
                                         // giving from-robot signals.
-                                        if (SignalInfoDic2.ContainsKey(key))
+                                        if (SignalInfoDicFromRobot.ContainsKey(key))
                                         {
-                                            SignalInfo info = SignalInfoDic2[key];
+                                            SignalInfo info = SignalInfoDicFromRobot[key];
 
                                             TxPlcFromRobotSignal fromRobotSignal = program.CreateFromRobotSignal(new TxPlcFromRobotSignalCreationData(lgName  + "_" + info.Name));
                                             fromRobotSignal.PrivateName = info.Name;
-                                            fromRobotSignal.DataType = TypeDic2[hardwareType];
-                                            fromRobotSignal.Comment = info.commment;
+                                            fromRobotSignal.DataType = HardwareTypeDic[hardwareType];
+                                            fromRobotSignal.Comment = info.Comment;
 
                                             item.ConnectSignal(fromRobotSignal);
 
-                                            writedNames2.Add(key);
+                                            connectedExits.Add(key);
 
                                             robot.AddFromRobotSignal(fromRobotSignal);
                                         }
@@ -514,16 +514,16 @@ namespace GARLALIX.PSVC.RobotSignalsImport
 
                                     // Second-table rows whose PLC address matched no exit are
                                     // still created, but left unconnected.
-                                    foreach (var item in SignalInfoDic2)
+                                    foreach (var item in SignalInfoDicFromRobot)
                                     {
-                                        if (!writedNames2.Contains(item.Key))
+                                        if (!connectedExits.Contains(item.Key))
                                         {
                                             SignalInfo info = item.Value;
 
                                             TxPlcFromRobotSignal fromSignal = program.CreateFromRobotSignal(new TxPlcFromRobotSignalCreationData(lgName  + "_" + info.Name));
                                             fromSignal.PrivateName = info.Name;
                                             fromSignal.DataType = info.Type;
-                                            fromSignal.Comment = info.commment;
+                                            fromSignal.Comment = info.Comment;
 
                                             robot.AddFromRobotSignal(fromSignal);
                                         }
@@ -536,7 +536,7 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                                         TxPlcFromRobotSignal fromSignal = program.CreateFromRobotSignal(new TxPlcFromRobotSignalCreationData(lgName  + "_" + item.Name));
                                         fromSignal.PrivateName = item.Name;
                                         fromSignal.DataType = item.Type;
-                                        fromSignal.Comment = item.commment;
+                                        fromSignal.Comment = item.Comment;
 
                                         robot.AddFromRobotSignal(fromSignal);
                                     }

@@ -39,17 +39,17 @@ namespace GARLALIX.PSVC.SignalAddressImport
 
             // Seeds the grid with the current selection, keeping only PLC signals. If nothing
             // matching is selected, the grid stays empty.
-            ITxTypeFilter filter3 = new TxTypeFilter(typeof(ITxPlcSignal));
-            TxObjectList activeselection = TxApplication.ActiveSelection.GetFilteredItems(filter3);
+            ITxTypeFilter filter = new TxTypeFilter(typeof(ITxPlcSignal));
+            TxObjectList activeselection = TxApplication.ActiveSelection.GetFilteredItems(filter);
             if (activeselection.Count > 0)
             {
-                TxObjectList list3 = new TxObjectList();
-                foreach (ITxObject obj3 in activeselection)
+                TxObjectList signals = new TxObjectList();
+                foreach (ITxObject obj in activeselection)
                 {
-                    ITxPlcSignal signal = obj3 as ITxPlcSignal;
+                    ITxPlcSignal signal = obj as ITxPlcSignal;
                     if (signal == null)
                         continue;
-                    list3.Add(signal);
+                    signals.Add(signal);
                 }
                 txObjGridCtrl.Objects = activeselection;
             }
@@ -152,16 +152,14 @@ namespace GARLALIX.PSVC.SignalAddressImport
                 }
                 string comment = signal.Comment;
                 TxPlcSignalAddress address = signal.Address;
-                int addr16 = 0;
-                int addr10 = 0;
+                int byteAddress = 0;
+                int bit = 0;
                 // The address is split into a whole part and a bit part. For example, 12 and 3
                 // give 12.3. Bit 0 gives plain 12.
-                address.GetAddress(ref addr16, ref addr10);
-                double totalAddress = addr16;
-                if (addr10 > 0)
-                    totalAddress = addr16 + addr10 / 10.0;
-
-                string addresshistory = addr16.ToString();
+                address.GetAddress(ref byteAddress, ref bit);
+                double totalAddress = byteAddress;
+                if (bit > 0)
+                    totalAddress = byteAddress + bit / 10.0;
 
                 //写入类型、输入输出和注释
                 sheet.writeStr(row, 2, type);
@@ -266,17 +264,17 @@ namespace GARLALIX.PSVC.SignalAddressImport
                 if (!idDic.ContainsKey(signal.Id))
                     continue;
                 TxPlcSignalAddress address = signal.Address;
-                int add16 = 0;
-                int add10 = 0;
-                double sheetAdress = idDic[signal.Id];
-                add16 = (int)sheetAdress;
-                // For example, 12.3 gives add16 = 12 and add10 = 3.
-                add10 = (int)(sheetAdress * 10) % 10;
+                int byteAddress = 0;
+                int bit = 0;
+                double sheetAddress = idDic[signal.Id];
+                byteAddress = (int)sheetAddress;
+                // For example, 12.3 gives byteAddress = 12 and bit = 3.
+                bit = (int)(sheetAddress * 10) % 10;
                 // A signal that rejects its address is named in a message, and the loop goes on
                 // with the rest.
                 try
                 {
-                    address.SetAddress(add16, add10);
+                    address.SetAddress(byteAddress, bit);
                     signal.Address = address;
                 }
                 catch (Exception ex)

@@ -167,7 +167,7 @@ namespace GARLALIX.PSVC.SignalsImport
         #endregion
         private System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
         private System.Collections.Generic.Dictionary<string, Tecnomatix.Engineering.TxPlcSignalDataType> TypeDic = new System.Collections.Generic.Dictionary<string, Tecnomatix.Engineering.TxPlcSignalDataType>();
-        private System.Collections.Generic.Dictionary<Tecnomatix.Engineering.TxPlcHardwareType, Tecnomatix.Engineering.TxPlcSignalDataType> TypeDic2 = new System.Collections.Generic.Dictionary<Tecnomatix.Engineering.TxPlcHardwareType, Tecnomatix.Engineering.TxPlcSignalDataType>();
+        private System.Collections.Generic.Dictionary<Tecnomatix.Engineering.TxPlcHardwareType, Tecnomatix.Engineering.TxPlcSignalDataType> HardwareTypeDic = new System.Collections.Generic.Dictionary<Tecnomatix.Engineering.TxPlcHardwareType, Tecnomatix.Engineering.TxPlcSignalDataType>();
         public string xmlPath;
         private Tecnomatix.Engineering.Ui.TxObjGridCtrl txObjGridCtrl;
         private System.Windows.Forms.GroupBox groupBox1;

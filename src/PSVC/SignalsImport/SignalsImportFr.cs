@@ -63,13 +63,13 @@ namespace GARLALIX.PSVC.SignalsImport
             TypeDic.Add("REAL", TxPlcSignalDataType.Real);
             TypeDic.Add("WORD", TxPlcSignalDataType.Word);
 
-            TypeDic2.Add(TxPlcHardwareType.Bool, TxPlcSignalDataType.Bool);
-            TypeDic2.Add(TxPlcHardwareType.Byte, TxPlcSignalDataType.Byte);
-            TypeDic2.Add(TxPlcHardwareType.DInt, TxPlcSignalDataType.DInt);
-            TypeDic2.Add(TxPlcHardwareType.Dword, TxPlcSignalDataType.Dword);
-            TypeDic2.Add(TxPlcHardwareType.Int, TxPlcSignalDataType.Int);
-            TypeDic2.Add(TxPlcHardwareType.Real, TxPlcSignalDataType.Real);
-            TypeDic2.Add(TxPlcHardwareType.Word, TxPlcSignalDataType.Word);
+            HardwareTypeDic.Add(TxPlcHardwareType.Bool, TxPlcSignalDataType.Bool);
+            HardwareTypeDic.Add(TxPlcHardwareType.Byte, TxPlcSignalDataType.Byte);
+            HardwareTypeDic.Add(TxPlcHardwareType.DInt, TxPlcSignalDataType.DInt);
+            HardwareTypeDic.Add(TxPlcHardwareType.Dword, TxPlcSignalDataType.Dword);
+            HardwareTypeDic.Add(TxPlcHardwareType.Int, TxPlcSignalDataType.Int);
+            HardwareTypeDic.Add(TxPlcHardwareType.Real, TxPlcSignalDataType.Real);
+            HardwareTypeDic.Add(TxPlcHardwareType.Word, TxPlcSignalDataType.Word);
 
             
             LoadStd();
@@ -295,12 +295,12 @@ namespace GARLALIX.PSVC.SignalsImport
                     // the stored files as they were; the reported row is 1-based for the user.
                     for (int i = 2; i < 5000; i++)
                     {
-                        string name1 = "";
-                        string name2 = "";
-                        try { name1 = sheet.readStr(i, 0); name1 = name1.Trim(); } catch (Exception ex) { }
-                        try { name2 = sheet.readStr(i, 1); name2 = name2.Trim(); } catch (Exception ex) { }
+                        string logicName = "";
+                        string name = "";
+                        try { logicName = sheet.readStr(i, 0); logicName = logicName.Trim(); } catch (Exception ex) { }
+                        try { name = sheet.readStr(i, 1); name = name.Trim(); } catch (Exception ex) { }
 
-                        if (String.IsNullOrEmpty(name1) && String.IsNullOrEmpty(name2))
+                        if (String.IsNullOrEmpty(logicName) && String.IsNullOrEmpty(name))
                         {
                             break;
                         }
@@ -318,12 +318,12 @@ namespace GARLALIX.PSVC.SignalsImport
 
                     for (int i = 2; i < 500; i++)
                     {
-                        string name1 = "";
-                        string name2 = "";
-                        try { name1 = sheet.readStr(i, 4); name1 = name1.Trim(); } catch (Exception ex) { }
-                        try { name2 = sheet.readStr(i, 5); name2 = name2.Trim(); } catch (Exception ex) { }
+                        string logicName = "";
+                        string name = "";
+                        try { logicName = sheet.readStr(i, 4); logicName = logicName.Trim(); } catch (Exception ex) { }
+                        try { name = sheet.readStr(i, 5); name = name.Trim(); } catch (Exception ex) { }
 
-                        if (String.IsNullOrEmpty(name1) && String.IsNullOrEmpty(name2))
+                        if (String.IsNullOrEmpty(logicName) && String.IsNullOrEmpty(name))
                         {
                             break;
                         }
@@ -421,7 +421,7 @@ namespace GARLALIX.PSVC.SignalsImport
                 return;
             }
 
-            string std = comboBoxStd.Text.ToString();
+            string std = comboBoxStd.Text;
             string path = PublicFunc.GetWinPath("SignalsImport_" + std + ".xls");
             libxl.Book book = new libxl.BinBook();
             book.setKey("Example Licensee", "YOUR-LIBXL-LICENSE-KEY");
@@ -452,14 +452,14 @@ namespace GARLALIX.PSVC.SignalsImport
             // Input rows are read from row 2 up to 4999, the rows the import check validated.
             for (int i = 2; i < 5000; i++)
             {
-                string stdogical = "";
+                string logicName = "";
                 string name = "";
                 string type = "BOOL";
                 string comment = "";
 
-                try { stdogical = sheet.readStr(i, 0); stdogical = stdogical.Trim(); } catch (Exception ex) { }
+                try { logicName = sheet.readStr(i, 0); logicName = logicName.Trim(); } catch (Exception ex) { }
                 try { name = sheet.readStr(i, 1); name = name.Trim(); } catch (Exception ex) { }
-                if (String.IsNullOrEmpty(stdogical) && String.IsNullOrEmpty(name))
+                if (String.IsNullOrEmpty(logicName) && String.IsNullOrEmpty(name))
                 {
                     break;
                 }
@@ -467,28 +467,28 @@ namespace GARLALIX.PSVC.SignalsImport
                 try { comment = sheet.readStr(i, 3); } catch (Exception ex) { }
 
                 //导入匹配对象输入信号
-                if (!String.IsNullOrEmpty(stdogical) && !String.IsNullOrEmpty(name))
+                if (!String.IsNullOrEmpty(logicName) && !String.IsNullOrEmpty(name))
                 {
                     SignalInfo signalInfo;
                     signalInfo.Name = name;
                     // An empty type cell yields an empty string rather than keeping the "BOOL"
                     // default, so the row needs a type listed in TypeDic or the lookup throws.
                     signalInfo.Type = TypeDic[type];
-                    signalInfo.commment = comment;
+                    signalInfo.Comment = comment;
                     // When several rows share one logic name, only the first row is kept; later
                     // duplicates are skipped without notice.
-                    if (!inDic.ContainsKey(stdogical))
+                    if (!inDic.ContainsKey(logicName))
                     {
-                        inDic.Add(stdogical, signalInfo);
+                        inDic.Add(logicName, signalInfo);
                     }
                 }
                 //导入新对象输入信号
-                else if (String.IsNullOrEmpty(stdogical) && !String.IsNullOrEmpty(name))
+                else if (String.IsNullOrEmpty(logicName) && !String.IsNullOrEmpty(name))
                 {
                     SignalInfo signalInfo;
                     signalInfo.Name = name;
                     signalInfo.Type = TypeDic[type];
-                    signalInfo.commment = comment;
+                    signalInfo.Comment = comment;
                     newInList.Add(signalInfo);
                 }
             }
@@ -496,37 +496,37 @@ namespace GARLALIX.PSVC.SignalsImport
             // Output rows stop at row 499, the same limit the import check uses.
             for (int i = 2; i < 500; i++)
             {
-                string stdogical = "";
+                string logicName = "";
                 string name = "";
                 string type = "BOOL";
                 string comment = "";
-                try { stdogical = sheet.readStr(i, 4); stdogical = stdogical.Trim(); } catch (Exception ex) { }
+                try { logicName = sheet.readStr(i, 4); logicName = logicName.Trim(); } catch (Exception ex) { }
                 try { name = sheet.readStr(i, 5); name = name.Trim(); } catch (Exception ex) { }
-                if (String.IsNullOrEmpty(stdogical) && String.IsNullOrEmpty(name))
+                if (String.IsNullOrEmpty(logicName) && String.IsNullOrEmpty(name))
                 {
                     break;
                 }
                 try { type = sheet.readStr(i, 6); } catch (Exception ex) { }
                 try { comment = sheet.readStr(i, 7); } catch (Exception ex) { }
                 //导入匹配对象输出信号
-                if (!String.IsNullOrEmpty(stdogical) && !String.IsNullOrEmpty(name))
+                if (!String.IsNullOrEmpty(logicName) && !String.IsNullOrEmpty(name))
                 {
                     SignalInfo signalInfo;
                     signalInfo.Name = name;
                     signalInfo.Type = TypeDic[type];
-                    signalInfo.commment = comment;
-                    if (!outDic.ContainsKey(stdogical))
+                    signalInfo.Comment = comment;
+                    if (!outDic.ContainsKey(logicName))
                     {
-                        outDic.Add(stdogical, signalInfo);
+                        outDic.Add(logicName, signalInfo);
                     }
                 }
                 //导入新对象输出信号
-                else if (String.IsNullOrEmpty(stdogical) && !String.IsNullOrEmpty(name))
+                else if (String.IsNullOrEmpty(logicName) && !String.IsNullOrEmpty(name))
                 {
                     SignalInfo signalInfo;
                     signalInfo.Name = name;
                     signalInfo.Type = TypeDic[type];
-                    signalInfo.commment = comment;
+                    signalInfo.Comment = comment;
                     newOutList.Add(signalInfo);
                 }
             }
@@ -561,43 +561,43 @@ namespace GARLALIX.PSVC.SignalsImport
                 ITxPlcLogicBehaviorEntry[] entries = lb.Entries;
                 // Records which inDic keys matched an entry, so the loop below creates only the
                 // unmatched ones and no signal is created twice.
-                List<string> markList1 = new List<string>();
+                List<string> matchedEntries = new List<string>();
                 foreach (ITxPlcLogicBehaviorEntry entry in entries)
                 {
                     //输入信号名字
-                    string sigNa = entry.Name;
+                    string signalName = entry.Name;
                     //输入信号类型
-                    TxPlcHardwareType sigTy = entry.HardwareType;
+                    TxPlcHardwareType hardwareType = entry.HardwareType;
 
                     //如有匹配的，添加匹配对象输入信号
-                    if (inDic.ContainsKey(sigNa))
+                    if (inDic.ContainsKey(signalName))
                     {
-                        SignalInfo info = inDic[sigNa];
+                        SignalInfo info = inDic[signalName];
                         // Signal names are "<itemName>_<standard name>", for example "R2_Start";
                         // running the import twice on the same resource creates the same names
                         // again.
                         TxPlcOutputSignal sig = plcProgram.CreatePlcOutputSignal(new TxPlcOutputSignalCreationData(itemName + "_" + info.Name));
                         // A matched signal takes its data type from the entry's hardware type
                         // instead of the sheet, so the two stay compatible when connected; a
-                        // hardware type not present in TypeDic2 throws here.
-                        sig.DataType = TypeDic2[sigTy];
-                        sig.Comment = info.commment;
+                        // hardware type not present in HardwareTypeDic throws here.
+                        sig.DataType = HardwareTypeDic[hardwareType];
+                        sig.Comment = info.Comment;
                         entry.ConnectSignal(sig);
-                        markList1.Add(sigNa);
+                        matchedEntries.Add(signalName);
                     }
                 }
 
                 //添加未匹配的逻辑资源输入信号
                 foreach (KeyValuePair<string, SignalInfo> kvp in inDic)
                 {
-                    if (!markList1.Contains(kvp.Key))
+                    if (!matchedEntries.Contains(kvp.Key))
                     {
                         SignalInfo info = kvp.Value;
                         // Unmatched standard signals are still created for every resource but are
                         // left unconnected, with the type the sheet gives.
                         TxPlcOutputSignal sig = plcProgram.CreatePlcOutputSignal(new TxPlcOutputSignalCreationData(itemName + "_" + info.Name));
                         sig.DataType = info.Type;
-                        sig.Comment = info.commment;
+                        sig.Comment = info.Comment;
                     }
                 }
 
@@ -606,44 +606,44 @@ namespace GARLALIX.PSVC.SignalsImport
                 {
                     TxPlcOutputSignal sig = plcProgram.CreatePlcOutputSignal(new TxPlcOutputSignalCreationData(itemName + "_" + info.Name));
                     sig.DataType = info.Type;
-                    sig.Comment = info.commment;
+                    sig.Comment = info.Comment;
                 }
 
 
 
                 //遍历输出
                 ITxPlcLogicBehaviorExit[] exits = lb.Exits;
-                List<string> markList2 = new List<string>();
+                List<string> matchedExits = new List<string>();
                 foreach (ITxPlcLogicBehaviorExit exit in exits)
                 {
                     //输出信号名字
-                    string sigNa = exit.Name;
+                    string signalName = exit.Name;
                     //输出信号类型
-                    TxPlcHardwareType sigTy = exit.HardwareType;
+                    TxPlcHardwareType hardwareType = exit.HardwareType;
 
                     //如有匹配的，添加匹配对象输入信号
-                    if (outDic.ContainsKey(sigNa))
+                    if (outDic.ContainsKey(signalName))
                     {
-                        SignalInfo info = outDic[sigNa];
+                        SignalInfo info = outDic[signalName];
                         TxPlcInputSignal sig = plcProgram.CreatePlcInputSignal(new TxPlcInputSignalCreationData(itemName + "_" + info.Name));
                         // As with entries, the exit's hardware type decides the data type so the
                         // connection accepts it.
-                        sig.DataType = TypeDic2[sigTy];
-                        sig.Comment = info.commment;
+                        sig.DataType = HardwareTypeDic[hardwareType];
+                        sig.Comment = info.Comment;
                         exit.ConnectSignal(sig);
-                        markList2.Add(sigNa);
+                        matchedExits.Add(signalName);
                     }
                 }
 
                 //添加未匹配的逻辑资源输入信号
                 foreach (KeyValuePair<string, SignalInfo> kvp in outDic)
                 {
-                    if (!markList2.Contains(kvp.Key))
+                    if (!matchedExits.Contains(kvp.Key))
                     {
                         SignalInfo info = kvp.Value;
                         TxPlcInputSignal sig = plcProgram.CreatePlcInputSignal(new TxPlcInputSignalCreationData(itemName + "_" + info.Name));
                         sig.DataType = info.Type;
-                        sig.Comment = info.commment;
+                        sig.Comment = info.Comment;
                     }
                 }
                 //添加新的逻辑资源输入信号
@@ -651,7 +651,7 @@ namespace GARLALIX.PSVC.SignalsImport
                 {
                     TxPlcInputSignal sig = plcProgram.CreatePlcInputSignal(new TxPlcInputSignalCreationData(itemName + "_" + info.Name));
                     sig.DataType = info.Type;
-                    sig.Comment = info.commment;
+                    sig.Comment = info.Comment;
                 }
             }
 
@@ -663,7 +663,7 @@ namespace GARLALIX.PSVC.SignalsImport
         {
             public string Name;
             public TxPlcSignalDataType Type;
-            public string commment;
+            public string Comment;
         }
 
 
