@@ -30,7 +30,7 @@ namespace GARLALIX.PS.FastColor
         /// <summary>
         /// Hover colour given back to a button when it loses the highlight.
         /// </summary>
-        Color tempColor = Color.LightGray;
+        Color hoverColor = Color.LightGray;
         Color selectedColor = SystemColors.ButtonHighlight;
         /// <summary>
         /// One tooltip for every swatch, so hovering does not create a new one each time.
@@ -187,7 +187,7 @@ namespace GARLALIX.PS.FastColor
             button.BackColor = Color.White;
             if (selectedButton != null && !Equals(selectedButton, button))
             {
-                selectedButton.FlatAppearance.MouseOverBackColor = tempColor;
+                selectedButton.FlatAppearance.MouseOverBackColor = hoverColor;
                 selectedButton.BackColor = SystemColors.Control;
             }
             selectedButton = button;
@@ -230,7 +230,7 @@ namespace GARLALIX.PS.FastColor
             buttonRestoreColor.BackColor = Color.White;
             if (selectedButton != null && !Equals(selectedButton, buttonRestoreColor))
             {
-                selectedButton.FlatAppearance.MouseOverBackColor = tempColor;
+                selectedButton.FlatAppearance.MouseOverBackColor = hoverColor;
                 selectedButton.BackColor = SystemColors.Control;
             }
             // Selecting this button puts ObjectInserted into restore mode for later picks.
@@ -340,7 +340,7 @@ namespace GARLALIX.PS.FastColor
             // are not coloured until a new palette click.
             if (selectedButton != null)
             {
-                selectedButton.FlatAppearance.MouseOverBackColor = tempColor;
+                selectedButton.FlatAppearance.MouseOverBackColor = hoverColor;
                 selectedButton.BackColor = SystemColors.Control;
                 selectedButton = null;
             }
@@ -480,18 +480,18 @@ namespace GARLALIX.PS.FastColor
                     for (int i = 2; i < 32; i++)
                     {
                         string text = "   " + sheet.readStr(i, 1);
-                        int r = (int)sheet.readNum(i, 2); ;
-                        int g = (int)sheet.readNum(i, 3); ;
-                        int b = (int)sheet.readNum(i, 4); ;
+                        int r = (int)sheet.readNum(i, 2);
+                        int g = (int)sheet.readNum(i, 3);
+                        int b = (int)sheet.readNum(i, 4);
                         Button button = buttonList[i - 2];
                         button.Text = text;
                         dictionary[button].BackColor = Color.FromArgb(r, g, b);
                     }
                     xmlDoc.Load(xmlPath);
                     XmlElement root = xmlDoc.DocumentElement;
-                    XmlElement newStaElement = xmlDoc.CreateElement("std");
-                    newStaElement.InnerText = std;
-                    root.AppendChild(newStaElement);
+                    XmlElement newStdElement = xmlDoc.CreateElement("std");
+                    newStdElement.InnerText = std;
+                    root.AppendChild(newStdElement);
                     // Making it current lets LoadStd select the new standard, which reloads the
                     // palette from the copied file.
                     root.SelectSingleNode("currentStd").InnerText = std;
@@ -513,7 +513,7 @@ namespace GARLALIX.PS.FastColor
         {
             if (selectedButton != null)
             {
-                selectedButton.FlatAppearance.MouseOverBackColor = tempColor;
+                selectedButton.FlatAppearance.MouseOverBackColor = hoverColor;
                 selectedButton.BackColor = SystemColors.Control;
                 selectedButton = null;
             }

@@ -61,19 +61,19 @@ namespace GARLALIX.PS.Robots2HOME_
             //获取xml中存储的回Home位姿的名称
             List<string> poseNameList = new List<string>();
             string path = PublicFunc.GetWinPath("config_Robots2HOME_.xml");
-            XmlDocument m_xmldoc = new XmlDocument();
+            XmlDocument xmlDoc = new XmlDocument();
             try
             {
                 // Each homePoseName element under the root adds one accepted pose name. Names are
                 // compared exactly, so case matters.
-                m_xmldoc.Load(path);
-                XmlElement m_root = m_xmldoc.DocumentElement;//获取根节点
-                XmlNodeList xmlBooks = m_root.SelectNodes("homePoseName");
+                xmlDoc.Load(path);
+                XmlElement root = xmlDoc.DocumentElement;//获取根节点
+                XmlNodeList nodeList = root.SelectNodes("homePoseName");
 
                 //循环遍历根节点下的所有子节点
-                foreach (XmlNode book in xmlBooks)
+                foreach (XmlNode node in nodeList)
                 {
-                    string poseName = book.InnerText;
+                    string poseName = node.InnerText;
                     poseNameList.Add(poseName);
                 }
             }
@@ -81,8 +81,8 @@ namespace GARLALIX.PS.Robots2HOME_
             {
                 // If the config is missing or unreadable it is rewritten with the single name
                 // "home", and that name is used for this run.
-                m_xmldoc.LoadXml("<?xml version=\"1.0\" standalone=\"yes\"?><root><homePoseName>home</homePoseName></root>");
-                m_xmldoc.Save(path);
+                xmlDoc.LoadXml("<?xml version=\"1.0\" standalone=\"yes\"?><root><homePoseName>home</homePoseName></root>");
+                xmlDoc.Save(path);
                 poseNameList.Add("home");
             }
             RobotsToPose(poseNameList);

@@ -19,9 +19,9 @@ namespace GARLALIX.PS.WeldPointsExport
             // Nothing opens when the licence check fails.
             if (!RXLic.LicenseTool.Check()) return;
 
-            WeldPointsExportFr eFrom = new WeldPointsExportFr();
+            WeldPointsExportFr form = new WeldPointsExportFr();
             // Show is modeless, so Execute returns while the window stays open.
-            eFrom.Show();
+            form.Show();
         }
     }
 }

@@ -17,10 +17,10 @@ namespace GARLALIX.PSVC.SignalsImport // 信号导入
             // The form is opened only after LicenseTool.Check() returns true; if it fails, the
             // click does nothing here.
             if (!LicenseTool.Check()) return;
-            SignalsImportFr control = new SignalsImportFr();
+            SignalsImportFr form = new SignalsImportFr();
             // Show() is modeless, so the method returns straight away and the form stays open
             // alongside the application.
-            control.Show();
+            form.Show();
         }
     }
 }
