@@ -700,8 +700,8 @@ namespace GARLALIX.PS.RobotParamSet
                     {
                         try
                         {
-                            TxRoboticCommand temRo = item as TxRoboticCommand;
-                            if (temRo.Text == "# Weld" || temRo.Text == "# GunToState")
+                            TxRoboticCommand command = item as TxRoboticCommand;
+                            if (command.Text == "# Weld" || command.Text == "# GunToState")
                                 item.Delete();
                         }
                         catch (Exception)
@@ -744,12 +744,12 @@ namespace GARLALIX.PS.RobotParamSet
                             // For this brand the weld values are added as comment commands on the
                             // location, not as parameters. Each run adds them again, and the
                             // deletion above removes only the two texts it checks.
-                            TxRoboticCommandCreationData temCommand1 = new TxRoboticCommandCreationData(";Schedule-EI:" + ((int)paramInfo.StdNumber).ToString());
-                            TxRoboticCommandCreationData temCommand2 = new TxRoboticCommandCreationData(";Thickness:" + ((int)paramInfo.Thickness).ToString());
-                            TxRoboticCommandCreationData temCommand3 = new TxRoboticCommandCreationData(";Pressure-E1:" + ((int)paramInfo.PressureNumber).ToString());
-                            loc.Commands.Add(loc.CreateCommand(temCommand1));
-                            loc.Commands.Add(loc.CreateCommand(temCommand2));
-                            loc.Commands.Add(loc.CreateCommand(temCommand3));
+                            TxRoboticCommandCreationData scheduleCommand = new TxRoboticCommandCreationData(";Schedule-EI:" + ((int)paramInfo.StdNumber).ToString());
+                            TxRoboticCommandCreationData thicknessCommand = new TxRoboticCommandCreationData(";Thickness:" + ((int)paramInfo.Thickness).ToString());
+                            TxRoboticCommandCreationData pressureCommand = new TxRoboticCommandCreationData(";Pressure-E1:" + ((int)paramInfo.PressureNumber).ToString());
+                            loc.Commands.Add(loc.CreateCommand(scheduleCommand));
+                            loc.Commands.Add(loc.CreateCommand(thicknessCommand));
+                            loc.Commands.Add(loc.CreateCommand(pressureCommand));
                         }
                     }
                     else if (ABB)
@@ -782,8 +782,8 @@ namespace GARLALIX.PS.RobotParamSet
                     {
                         try
                         {
-                            TxRoboticCommand temRo = item as TxRoboticCommand;
-                            if (temRo.Text == "# Weld" || temRo.Text == "# GunToState")
+                            TxRoboticCommand command = item as TxRoboticCommand;
+                            if (command.Text == "# Weld" || command.Text == "# GunToState")
                                 item.Delete();
                         }
                         catch (Exception)
@@ -811,12 +811,12 @@ namespace GARLALIX.PS.RobotParamSet
                         if (ExcelFlag && paramMap.ContainsKey(loc.Name))
                         {
                             ParamInfo paramInfo = paramMap[loc.Name];
-                            TxRoboticCommandCreationData temCommand1 = new TxRoboticCommandCreationData(";Schedule-EI:" + ((int)paramInfo.StdNumber).ToString());
-                            TxRoboticCommandCreationData temCommand2 = new TxRoboticCommandCreationData(";Thickness:" + ((int)paramInfo.Thickness).ToString());
-                            TxRoboticCommandCreationData temCommand3 = new TxRoboticCommandCreationData(";Pressure-E1:" + ((int)paramInfo.PressureNumber).ToString());
-                            loc.Commands.Add(loc.CreateCommand(temCommand1));
-                            loc.Commands.Add(loc.CreateCommand(temCommand2));
-                            loc.Commands.Add(loc.CreateCommand(temCommand3));
+                            TxRoboticCommandCreationData scheduleCommand = new TxRoboticCommandCreationData(";Schedule-EI:" + ((int)paramInfo.StdNumber).ToString());
+                            TxRoboticCommandCreationData thicknessCommand = new TxRoboticCommandCreationData(";Thickness:" + ((int)paramInfo.Thickness).ToString());
+                            TxRoboticCommandCreationData pressureCommand = new TxRoboticCommandCreationData(";Pressure-E1:" + ((int)paramInfo.PressureNumber).ToString());
+                            loc.Commands.Add(loc.CreateCommand(scheduleCommand));
+                            loc.Commands.Add(loc.CreateCommand(thicknessCommand));
+                            loc.Commands.Add(loc.CreateCommand(pressureCommand));
                         }
                     }
                     else if (ABB)

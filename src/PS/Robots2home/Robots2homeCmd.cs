@@ -105,16 +105,16 @@ namespace GARLALIX.PS.Robots2home
             // robots among all its descendants.
             foreach (ITxObject item in robotList)
             {
-                ITxObjectCollection items = item as ITxObjectCollection;
-                if (items == null)
+                ITxObjectCollection collection = item as ITxObjectCollection;
+                if (collection == null)
                     continue;
-                if (items is TxRobot)
+                if (collection is TxRobot)
                 {
                     // Errors are swallowed per robot so one failing robot does not stop the rest;
                     // a robot with no matching pose is left where it is.
                     try
                     {
-                        TxRobot robot = items as TxRobot;
+                        TxRobot robot = collection as TxRobot;
                         TxObjectList poselist = robot.PoseList;
                         // The first pose whose trimmed name is in the list wins, so pose order
                         // decides which one is used when several names match.
@@ -136,7 +136,7 @@ namespace GARLALIX.PS.Robots2home
                 else
                 {
                     ITxTypeFilter typefilter = new TxTypeFilter(typeof(TxRobot));
-                    TxObjectList objlist = items.GetAllDescendants(typefilter);
+                    TxObjectList objlist = collection.GetAllDescendants(typefilter);
                     if (objlist.Count == 0)
                     {
                         continue;
