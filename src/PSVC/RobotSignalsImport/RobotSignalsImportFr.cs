@@ -239,8 +239,6 @@ namespace GARLALIX.PSVC.RobotSignalsImport
                             book.load(stdFilePath);
                             libxl.Sheet sheet = book.getSheet(0);
 
-                            bool firstWrite = true;
-
                             Dictionary<string, SignalInfo> SignalInfoDicToRobot = new Dictionary<string, SignalInfo>();
                             Dictionary<string, SignalInfo> SignalInfoDicFromRobot = new Dictionary<string, SignalInfo>();
 

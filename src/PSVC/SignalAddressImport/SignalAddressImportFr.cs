@@ -43,14 +43,6 @@ namespace GARLALIX.PSVC.SignalAddressImport
             TxObjectList activeselection = TxApplication.ActiveSelection.GetFilteredItems(filter);
             if (activeselection.Count > 0)
             {
-                TxObjectList signals = new TxObjectList();
-                foreach (ITxObject obj in activeselection)
-                {
-                    ITxPlcSignal signal = obj as ITxPlcSignal;
-                    if (signal == null)
-                        continue;
-                    signals.Add(signal);
-                }
                 txObjGridCtrl.Objects = activeselection;
             }
         }
